@@ -1,0 +1,6 @@
+namespace GC_Launcher
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}

@@ -1,0 +1,200 @@
+using System;
+using System.Net;
+using System.IO;
+using System.ComponentModel;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using GC_Launcher.Properties;
+using GC.Versioning;
+using System.IO.Compression;
+using System.Diagnostics;
+
+namespace GC_Launcher
+{
+    /// <summary>
+    /// Interaction logic for MainWindow.xaml
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        string newVersion;
+
+        const string appPath = ""; 
+        const string AppExeName = "GC-Configurator.exe"; 
+
+        public MainWindow()
+        {
+            InitializeComponent();
+
+            this.Visibility = Visibility.Hidden;
+            Globalization.LoadDictionary(this);
+            ShowVersion();
+            CheckUpdates();
+        }
+
+        private async void CheckUpdates()
+        {
+            string newFile = await Server.GetAppFileName(); 
+            string currVersion = GetCurrentVersion(); 
+
+            // Get the new Version in the new file
+            newVersion = GC.Versioning.Version.Parse(newFile); 
+
+            if (GC.Versioning.Version.IsNewer(currVersion, newVersion))
+            {
+                infoLabel.Content = Globalization.GetString(this, "NewVersionDisplay") + " " + newVersion;
+                updatingBar.IsIndeterminate = false;
+                updatingBar.Value = 0;
+                if (MessageBox.Show(Globalization.GetString(this, "NewVersionDisplay") + " " + newVersion, Globalization.GetString(this, "UpdateVersionBody"), MessageBoxButton.YesNo)== MessageBoxResult.Yes)
+                {
+                    Server.DownloadAppFile(newFile, OnDownloadFileProgress, OnDownloadFileFinished, null);
+                    this.Visibility = Visibility.Visible;
+                }
+                else
+                {
+                    Start();
+                }
+            }
+            else
+            {
+                infoLabel.Content = Globalization.GetString(this, "NoVersionsDisplay");
+                updatingBar.IsIndeterminate = false;
+
+                Start();
+                return; 
+            }
+        }
+
+        private async void OnDownloadFileFinished(object sender, AsyncCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBox.Show(Globalization.GetString(this, "ErrorDownloadingBody"),
+                    Globalization.GetString(this, "ErrorUpdatingTitle"), MessageBoxButton.OK);
+                Start();
+                return;
+            }
+
+            infoLabel.Content = "100% - " + Globalization.GetString(this, "UnzippingDisplay");
+            updatingBar.IsIndeterminate = true;
+
+            // Delete the directory if it exists
+            if (Directory.Exists(appPath))
+            {
+                try
+                {
+                    Directory.Delete(appPath, true);
+                }
+                catch
+                {
+                }
+            }
+
+            // Extract the zip file
+            string location = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+            string zipToOpen = "app.zip";
+            using (ZipArchive archive = System.IO.Compression.ZipFile.OpenRead(zipToOpen))
+            {
+                for(int i= 0;i< archive.Entries.Count; i++)
+                {
+                    try
+                    {
+                        File.Delete(archive.Entries[i].Name);
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show(string.Format(Globalization.GetString(this, "ErrorFileOpenBody"), archive.Entries[i].Name), 
+                            Globalization.GetString(this, "ErrorFileOpenTitle"), MessageBoxButton.OK);
+                        Close();
+                    }
+                }
+            }
+
+            await System.Threading.Tasks.Task.Run(() =>
+            {
+                System.IO.Compression.ZipFile.ExtractToDirectory(zipToOpen, location);
+                return;
+            });
+
+            File.Delete(zipToOpen);
+            ShowVersion();
+            Start();
+        }
+
+        private void OnDownloadFileProgress(object sender, DownloadProgressChangedEventArgs e)
+        {
+            updatingBar.Value = e.ProgressPercentage;
+            infoLabel.Content = string.Format("{0} - {1} %", FormatBytes(e.TotalBytesToReceive, e.BytesReceived), e.ProgressPercentage );
+        }
+
+        private void Start()
+        {
+            string processPath = ""; 
+            if (File.Exists(processPath + AppExeName))
+            {
+                processPath += AppExeName; 
+            }
+            else
+            {
+                string[] exes = Directory.GetFiles(processPath, "*.exe");
+                if (exes.Length > 0)
+                {
+                    processPath += exes[0]; 
+                } else
+                {
+                    MessageBox.Show(Globalization.GetString(this, "ErrorExecutingBody"), Globalization.GetString(this, "ErrorExecutingTitle"), MessageBoxButton.OK);
+                    return; 
+                }
+            }
+
+            var pInfo = new ProcessStartInfo(processPath)
+            {
+                WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal
+            };
+            Process.Start(pInfo);
+            Close();
+        }
+
+        private string FormatBytes(float total, float current)
+        {
+            int counter = 0; 
+            string[] arr = { "B", "Kb", "Mb", "Gb", "Tb" };
+
+            while (total > 1024)
+            {
+                counter++;
+                total = total / 1024;
+                current = current / 1024;
+            }
+            return current.ToString("0.#") + " "  + arr[counter] + " / " + total.ToString("0.#") + " " + arr[counter];
+        }
+
+        private void ShowVersion()
+        {
+            // Get the AppVersion
+            string currVersion = GetCurrentVersion();
+
+            // Display the Version
+            if (currVersion == "")
+            {
+                currVersion = "None";
+            }
+            curVersionLabel.Content = Globalization.GetString(this, "CurrentVersionDisplay") + " " + currVersion;
+        }
+
+        private static string GetCurrentVersion()
+        {
+            string location = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+            string[] files = Directory.GetFiles(location, AppExeName);
+            if (files.Length > 0)
+            {
+                var fileName = files[0].ToString();
+                var version = FileVersionInfo.GetVersionInfo(fileName).ProductVersion;
+                return version;
+            }
+            return "";  
+        }
+    }
+}
