@@ -1,10 +1,7 @@
 namespace GC_Configurator {
-    using EFR32.Plugins;
     using System.IO.Compression;
     using System.Windows.Forms;
-    using Unified.SDKInfo;
-    using Unified.ZAP;
-    using Versioning;
+    using GC.Versioning;
 
     public partial class MainForm : Form {
         /// <summary>

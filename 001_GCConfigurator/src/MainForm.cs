@@ -1,9 +1,8 @@
 using GC_Configurator.Device;
 using GC_Configurator.IO;
 using GC_Configurator.Protocol;
-using GC_Configurator.Sound;
 using GC_Configurator.UI;
-using GC_Versioning;
+using GC.Versioning;
 using NAudio.CoreAudioApi;
 using NAudio.Wave;
 using System;

@@ -2,8 +2,7 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using GC_Versioning;
-using GC_Configurator.DataHandlers;
+using GC.Versioning;
 using NAudio;
 using NAudio.Wave;
 

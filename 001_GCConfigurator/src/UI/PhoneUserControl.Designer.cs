@@ -28,7 +28,7 @@ namespace GC_Configurator.UI
         /// </summary>
         private void InitializeComponent()
         {
-            this.dataGridView_phoneSettings = new Abbotware.GuiControls.CustomDataGridView();
+            this.dataGridView_phoneSettings = new CustomDataGridView();
             this.Column_function = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column_io1 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.Column_io2 = new System.Windows.Forms.DataGridViewComboBoxColumn();
@@ -38,7 +38,7 @@ namespace GC_Configurator.UI
             this.Column_io6 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.Column_number = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column_Index = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridView_phoneNumber = new Abbotware.GuiControls.CustomDataGridView();
+            this.dataGridView_phoneNumber = new CustomDataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_phoneSettings)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_phoneNumber)).BeginInit();
             this.SuspendLayout();
@@ -161,7 +161,7 @@ namespace GC_Configurator.UI
 
         #endregion
 
-        private Abbotware.GuiControls.CustomDataGridView dataGridView_phoneSettings;
+        private CustomDataGridView dataGridView_phoneSettings;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column_function;
         private System.Windows.Forms.DataGridViewComboBoxColumn Column_io1;
         private System.Windows.Forms.DataGridViewComboBoxColumn Column_io2;
@@ -171,6 +171,6 @@ namespace GC_Configurator.UI
         private System.Windows.Forms.DataGridViewComboBoxColumn Column_io6;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column_number;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column_Index;
-        private Abbotware.GuiControls.CustomDataGridView dataGridView_phoneNumber;
+        private CustomDataGridView dataGridView_phoneNumber;
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using Abbotware.GuiControls;
 using GC_Configurator.Device;
 using GC_Configurator.Common;
 
