@@ -1,7 +1,7 @@
 using GC_Configurator.Device;
 using GC_Configurator.Protocol;
 using GC_Configurator.UI;
-using GC_Versioning;
+using GC.Versioning;
 using System;
 using System.Drawing;
 using System.IO.Ports;
@@ -884,6 +884,11 @@ namespace GC_Configurator
             }
         }
 
+
+        private void checkBoxKeySound_CheckedChanged(object sender, EventArgs e)
+        {
+            GCDevice.KeySoundState = (byte)(checkBoxKeySound.Checked ? 1 : 0);
+        }
 
         private void textBox_balanceCommand_TextChanged(object sender, EventArgs e)
         {

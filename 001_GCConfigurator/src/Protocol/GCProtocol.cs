@@ -82,6 +82,25 @@ namespace GC_Configurator.Protocol
             TERTIARY
         }
 
+        /// <summary>
+        /// The same codes as MENU_LANGUAGE: English 0, Portuguese 1, Spanish 2.
+        /// </summary>
+        public enum LANGUAGE
+        {
+            ENGLISH,
+            PORTUGUESE,
+            SPANISH
+        }
+
+        /// <summary>
+        /// SetVoiceMsgMode shows 0 as cycle.
+        /// </summary>
+        public enum VOICE_MSG_MODE
+        {
+            CYCLE,
+            STEP
+        }
+
         public enum VOICE_PERIOD
         {
             OFF,
