@@ -13,6 +13,7 @@ namespace GC.Versioning
         private const string AppVersionPath = "sw/version.txt";
         private const string AppFilePath = "sw/";
         private const string AppManualsPath = "manuals/";
+        private static string BaseHttpPath => System.Environment.GetEnvironmentVariable("GC_UPDATE_SERVER") ?? ServerBaseHttpPath;
 
         public const string AppZipName = "app.zip";
 
@@ -54,7 +55,7 @@ namespace GC.Versioning
 
             try
             {
-                return (await web.DownloadStringTaskAsync(new System.Uri(ServerBaseHttpPath + path)));
+                return (await web.DownloadStringTaskAsync(new System.Uri(BaseHttpPath + path)));
             }
             catch
             {
@@ -71,7 +72,7 @@ namespace GC.Versioning
             if (downloadFile != null)
                 web.DownloadFileCompleted += downloadFile;
 
-            web.DownloadFileAsync(new System.Uri(ServerBaseHttpPath + path), fileName, userState);
+            web.DownloadFileAsync(new System.Uri(BaseHttpPath + path), fileName, userState);
         }
     }
 
