@@ -29,6 +29,7 @@ namespace GC_Launcher
             InitializeComponent();
 
             this.Visibility = Visibility.Hidden;
+            _ = OptionsController.Options; // loads options.dat and applies its language
             Globalization.LoadDictionary(this);
             ShowVersion();
             CheckUpdates();
