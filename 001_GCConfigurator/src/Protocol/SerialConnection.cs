@@ -64,6 +64,8 @@ namespace GC_Configurator.Protocol
                     if (OpenPort(name) && Exchange(GCProtocol.FT.STATUS, GCProtocol.buildEmptyFrame(), (ft, size) => ft == GCProtocol.FT.STATUS))
                     {
                         Connected = true;
+                        // The PIN the device answered is its access code, which a sent profile keeps.
+                        GCDevice.AccessCode = mPin;
                         Program.theMainForm.Connected = true;
                         Program.theMainForm.updateToolStripStatus("keyConnected", Color.Green, false);
                         mPollTimer = new Timer(Poll, null, POLL_PERIOD_MS, POLL_PERIOD_MS);
@@ -490,6 +492,7 @@ namespace GC_Configurator.Protocol
             {
                 Request(GCProtocol.FT.FLASH_ERASE_BULK, GCProtocol.buildEmptyFrame(),
                     (ft, length) => ft == GCProtocol.FT.FLASH_MINI_PAGE && length == 4 && GCProtocol.FlashMiniPageAddress == 0);
+                mPin = DEFAULT_PIN;
                 SendReboot();
             }
             catch (IOException)
