@@ -159,7 +159,7 @@ namespace GC.Versioning
                 if (char.IsDigit(version[i]) || char.IsLetter(version[i]))
                 {
                     newVersionList[newVersionList.Count - 1] = newVersionList[newVersionList.Count - 1] * 10;
-                    newVersionList[newVersionList.Count - 1] = newVersionList[newVersionList.Count - 1] + version[i];
+                    newVersionList[newVersionList.Count - 1] = newVersionList[newVersionList.Count - 1] + (version[i] - '0');
                 }
                 else
                 {

@@ -17,6 +17,7 @@ namespace GCTests
         [InlineData("1.0.2", "1.0.1", false)]
         [InlineData("1.0.1", "1.1", true)]
         [InlineData("1.1.0", "1.0", false)]
+        [InlineData("1.0", "1.0.0", false)]
         public void IsNewer_ComparesPartByPart(string oldVersion, string newVersion, bool newer)
         {
             Assert.Equal(newer, Version.IsNewer(oldVersion, newVersion));
@@ -25,8 +26,7 @@ namespace GCTests
         [Fact]
         public void ToArray_SplitsAtTheDots()
         {
-            // a part is built from its characters' codes: "1" gives 49, not 1
-            Assert.Equal(new int[] { '1', '0', '2' }, Version.ToArray("1.0.2"));
+            Assert.Equal(new int[] { 1, 0, 12 }, Version.ToArray("1.0.12"));
         }
     }
 }
