@@ -1,0 +1,157 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using GC_Configurator.Device;
+using GC_Configurator.IO;
+using NAudio.Wave;
+using Xunit;
+
+namespace GCTests
+{
+    /// <summary>
+    /// The jobs of the main window against the device stand-in.
+    /// </summary>
+    [Collection("Configurator")]
+    public class ConfiguratorTests
+    {
+        private readonly ConfiguratorFixture fx;
+
+        public ConfiguratorTests(ConfiguratorFixture fx)
+        {
+            this.fx = fx;
+            fx.Reset();
+        }
+
+        private static byte[] Padded(string text, int size)
+        {
+            var bytes = new byte[size];
+            Encoding.ASCII.GetBytes(text).CopyTo(bytes, 0);
+            return bytes;
+        }
+
+        private string TextOf(string control) => fx.Ui(() => fx.Get<Control>(control).Text);
+
+        private void SetText(string control, string text) => fx.Ui(() => fx.Get<Control>(control).Text = text);
+
+        private TextBox IoNameBox(int io) =>
+            fx.Get<IOConfigUserControl>("ioConfigUserControl_io" + io).Controls.Find("textBox_ioName", true).OfType<TextBox>().First();
+
+        [Fact]
+        public void Start_ShowsTheTranslatedTabsAndNotConnected()
+        {
+            var tabs = fx.Ui(() => fx.Get<TabControl>("tabControl1").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+            Assert.Equal(new[] { "tabPage_info", "tabPage_settings", "tabPage_io", "tabPage_phonebook", "tabPage_log" }.Select(ConfiguratorFixture.Text), tabs);
+            Assert.Equal(ConfiguratorFixture.Text("keyNotConnected"), fx.StartStatus);
+        }
+
+        [Fact]
+        public void Connect_FillsTheInfoTab()
+        {
+            fx.Connect();
+            Assert.True(fx.Form.Connected);
+            ConfiguratorFixture.WaitFor(() => TextOf("textBox_operator") == "Stand-in GSM");
+            Assert.Equal("1.0.0", TextOf("textBox_firmware"));
+            Assert.Equal("490154203237518", TextOf("textBox_imei"));
+            Assert.Equal(ConfiguratorFixture.Text("keyConnected"), fx.Status);
+        }
+
+        [Fact]
+        public void Connect_WithAWrongPin_FindsNoDevice()
+        {
+            fx.Connect("999999");
+            Assert.False(fx.Form.Connected);
+            Assert.Equal(ConfiguratorFixture.Text("keyDeviceNotFound"), fx.Status);
+        }
+
+        [Fact]
+        public void ReadProfile_ShowsTheDeviceFlashInTheTabs()
+        {
+            fx.WriteFlash(GCFileSystem.PHONE_LIST_ADDRESS_START, Padded("912345678", 16));
+            fx.WriteFlash(GCFileSystem.IO_CFG_ADDRESS_START + 1, Padded("Door", 40));
+            fx.WriteFlash(GCFileSystem.OTHER_CFG_ADDRESS_START + 29, Padded("ACME", 16));
+            fx.Connect();
+
+            fx.Click("readProfileToolStripMenuItem");
+            fx.WaitForStatus("keyProfileRead");
+
+            Assert.Equal("912345678", GCDevice.Users[0].Number);
+            ConfiguratorFixture.WaitFor(() => TextOf("textBox_companyName") == "ACME");
+            Assert.Equal("Door", fx.Ui(() => IoNameBox(1).Text));
+        }
+
+        [Fact]
+        public void SendProfile_WritesTheTabsAndVoiceFilesToTheDevice()
+        {
+            fx.Connect();
+            string wave = Path.Combine(fx.WorkDir, "up.wav");
+            byte[] samples = Enumerable.Range(0, 3000).Select(i => (byte)i).ToArray();
+            using (var writer = new WaveFileWriter(wave, new WaveFormat(8000, 8, 1)))
+                writer.Write(samples, 0, samples.Length);
+            GCDevice.IOs[0].VoiceIoUpFile = wave;
+            SetText("textBox_companyName", "Shop");
+            fx.Ui(() => IoNameBox(1).Text = "Gate");
+
+            fx.Click("sendProfileToolStripMenuItem");
+            fx.WaitForStatus("keyProfileSent");
+
+            Assert.Equal(Padded("Shop", 16), fx.ReadFlash(GCFileSystem.OTHER_CFG_ADDRESS_START + 29, 16));
+            Assert.Equal(Padded("Gate", 40), fx.ReadFlash(GCFileSystem.IO_CFG_ADDRESS_START + 1, 40));
+            Assert.Equal(samples, fx.ReadFlash(GCFileSystem.AUDIO_MSG_IN1_UP_ADDRESS_START, samples.Length));
+            Assert.Equal(BitConverter.GetBytes((uint)samples.Length), fx.ReadFlash(GCFileSystem.IO_CFG_ADDRESS_START + 335, 4));
+        }
+
+        private string SavePin(string current, string newPin, string confirm)
+        {
+            SetText("textBox_currentPin", current);
+            SetText("textBox_newPin", newPin);
+            SetText("textBox_confirmPin", confirm);
+            return fx.Click("button_savePin");
+        }
+
+        [Fact]
+        public void ChangePin_ChecksTheFieldsThenWritesTheNewAccessCode()
+        {
+            fx.Connect();
+            Assert.Equal(ConfiguratorFixture.Text("keyPleaseFillFieldsPin"), SavePin("", "", ""));
+            Assert.Equal(ConfiguratorFixture.Text("keyPleaseFillFieldsPin"), SavePin("123456", "65432a", "65432a"));
+            Assert.Equal(ConfiguratorFixture.Text("keyWrongPin"), SavePin("111111", "654321", "654321"));
+            Assert.Equal(ConfiguratorFixture.Text("keyMismatchPin"), SavePin("123456", "654321", "654322"));
+
+            Assert.Null(SavePin("123456", "654321", "654321"));
+            fx.WaitForStatus("keyPinSaved");
+            Assert.Equal(Encoding.ASCII.GetBytes("654321"), fx.ReadFlash(GCFileSystem.OTHER_CFG_ADDRESS_START + 3, 6));
+
+            // the new PIN is the one the device answers now
+            fx.Click("readProfileToolStripMenuItem");
+            fx.WaitForStatus("keyProfileRead");
+        }
+
+        [Fact]
+        public void UpdateFirmware_WritesTheImageThatTheDeviceInstalls()
+        {
+            fx.Connect();
+            string image = Path.Combine(fx.WorkDir, "fw.bin");
+            byte[] firmware = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(image, firmware);
+
+            fx.Form.firmwareUpdate(image);
+            fx.WaitForStatus("keyFirmwareUpdated");
+
+            ConfiguratorFixture.WaitFor(() => File.Exists(fx.FirmwareOut) && new FileInfo(fx.FirmwareOut).Length == firmware.Length);
+            Assert.Equal(firmware, File.ReadAllBytes(fx.FirmwareOut));
+        }
+
+        [Fact]
+        public void UpdateFirmware_RefusesAnImageTooLarge()
+        {
+            fx.Connect();
+            string image = Path.Combine(fx.WorkDir, "big.bin");
+            File.WriteAllBytes(image, new byte[0x1F001]);
+
+            fx.Form.firmwareUpdate(image);
+            fx.WaitForStatus("keyInvalidFirmware");
+        }
+    }
+}
