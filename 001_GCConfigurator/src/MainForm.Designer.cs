@@ -366,18 +366,21 @@ namespace GC_Configurator
             // loadProfileToolStripMenuItem
             // 
             this.loadProfileToolStripMenuItem.Name = "loadProfileToolStripMenuItem";
+            this.loadProfileToolStripMenuItem.Click += new System.EventHandler(this.loadProfileToolStripMenuItem_Click);
             this.loadProfileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.loadProfileToolStripMenuItem.Text = "Load";
             // 
             // saveProfileToolStripMenuItem
             // 
             this.saveProfileToolStripMenuItem.Name = "saveProfileToolStripMenuItem";
+            this.saveProfileToolStripMenuItem.Click += new System.EventHandler(this.saveProfileToolStripMenuItem_Click);
             this.saveProfileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.saveProfileToolStripMenuItem.Text = "Save";
             // 
             // factoryResetToolStripMenuItem
             // 
             this.factoryResetToolStripMenuItem.Name = "factoryResetToolStripMenuItem";
+            this.factoryResetToolStripMenuItem.Click += new System.EventHandler(this.factoryResetToolStripMenuItem_Click);
             this.factoryResetToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.factoryResetToolStripMenuItem.Text = "Factory Reset";
             this.factoryResetToolStripMenuItem.Visible = false;
@@ -385,6 +388,7 @@ namespace GC_Configurator
             // updateFirmwareToolStripMenuItem
             // 
             this.updateFirmwareToolStripMenuItem.Name = "updateFirmwareToolStripMenuItem";
+            this.updateFirmwareToolStripMenuItem.Click += new System.EventHandler(this.updateFirmwareToolStripMenuItem_Click);
             this.updateFirmwareToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.updateFirmwareToolStripMenuItem.Text = "Update Device Firmware";
             this.updateFirmwareToolStripMenuItem.Visible = false;
@@ -432,12 +436,14 @@ namespace GC_Configurator
             // eNMtoolStripMenuItem1
             // 
             this.eNMtoolStripMenuItem1.Name = "eNMtoolStripMenuItem1";
+            this.eNMtoolStripMenuItem1.Click += new System.EventHandler(this.eNMtoolStripMenuItem1_Click);
             this.eNMtoolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.eNMtoolStripMenuItem1.Text = "EN";
             // 
             // pTMtoolStripMenuItem
             // 
             this.pTMtoolStripMenuItem.Name = "pTMtoolStripMenuItem";
+            this.pTMtoolStripMenuItem.Click += new System.EventHandler(this.pTMtoolStripMenuItem_Click);
             this.pTMtoolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.pTMtoolStripMenuItem.Text = "PT";
             // 
@@ -1310,6 +1316,7 @@ namespace GC_Configurator
             this.button_saveDisarm.Enabled = false;
             this.button_saveDisarm.Location = new System.Drawing.Point(240, 45);
             this.button_saveDisarm.Name = "button_saveDisarm";
+            this.button_saveDisarm.Click += new System.EventHandler(this.button_saveDisarm_Click);
             this.button_saveDisarm.Size = new System.Drawing.Size(90, 25);
             this.button_saveDisarm.TabIndex = 4;
             this.button_saveDisarm.Text = "Save";
@@ -1370,6 +1377,7 @@ namespace GC_Configurator
             this.button_saveLevel2.Enabled = false;
             this.button_saveLevel2.Location = new System.Drawing.Point(240, 45);
             this.button_saveLevel2.Name = "button_saveLevel2";
+            this.button_saveLevel2.Click += new System.EventHandler(this.button_saveLevel2_Click);
             this.button_saveLevel2.Size = new System.Drawing.Size(90, 25);
             this.button_saveLevel2.TabIndex = 4;
             this.button_saveLevel2.Text = "Save";
@@ -2185,6 +2193,7 @@ namespace GC_Configurator
             // 
             this.buttonApply.Location = new System.Drawing.Point(400, 18);
             this.buttonApply.Name = "buttonApply";
+            this.buttonApply.Click += new System.EventHandler(this.buttonApply_Click);
             this.buttonApply.Size = new System.Drawing.Size(90, 25);
             this.buttonApply.TabIndex = 3;
             this.buttonApply.Text = "&Apply";
@@ -2249,6 +2258,7 @@ namespace GC_Configurator
             this.button_readLogs.Enabled = false;
             this.button_readLogs.Location = new System.Drawing.Point(68, 3);
             this.button_readLogs.Name = "button_readLogs";
+            this.button_readLogs.Click += new System.EventHandler(this.button_readLogs_Click);
             this.button_readLogs.Size = new System.Drawing.Size(150, 28);
             this.button_readLogs.TabIndex = 0;
             this.button_readLogs.Text = "Read Logs";
@@ -2259,6 +2269,7 @@ namespace GC_Configurator
             this.button_saveLogs.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.button_saveLogs.Location = new System.Drawing.Point(356, 3);
             this.button_saveLogs.Name = "button_saveLogs";
+            this.button_saveLogs.Click += new System.EventHandler(this.button_saveLogs_Click);
             this.button_saveLogs.Size = new System.Drawing.Size(150, 28);
             this.button_saveLogs.TabIndex = 1;
             this.button_saveLogs.Text = "Save Logs";
@@ -2270,6 +2281,7 @@ namespace GC_Configurator
             this.button_deleteLogs.Enabled = false;
             this.button_deleteLogs.Location = new System.Drawing.Point(644, 3);
             this.button_deleteLogs.Name = "button_deleteLogs";
+            this.button_deleteLogs.Click += new System.EventHandler(this.button_deleteLogs_Click);
             this.button_deleteLogs.Size = new System.Drawing.Size(150, 28);
             this.button_deleteLogs.TabIndex = 2;
             this.button_deleteLogs.Text = "Delete Logs";
