@@ -668,6 +668,7 @@ namespace GC_Configurator
                 mSerialConnection.stop();
                 mSerialConnection.disconnect();
                 Connected = false;
+                updateToolStripStatus("keyNotConnected", Color.Black, false);
             }
         }
 
