@@ -459,7 +459,7 @@ namespace GC_Configurator.Protocol
                     uint index = (GCDevice.LogReadIndex + i) % GCDevice.LOG_MAX;
                     buffer.AddRange(ReadFlash(GCFileSystem.FS_LOG_ADDRESS_START + index * GCFileSystem.FS_LOG_SIZE_BYTES, GCFileSystem.FS_LOG_SIZE_BYTES));
                 }
-                Program.theMainForm.SetLog(GCProtocol.processLogs(buffer.ToArray(), count));
+                Program.theMainForm.SetLog(GCProtocol.processLogs(buffer.ToArray(), (uint)buffer.Count));
                 Program.theMainForm.updateToolStripStatus("keyLogRead", Color.Green, false);
             }
             catch (IOException)
