@@ -1,8 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Resources;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml.Linq;
+using GC_Configurator;
 using GC_Configurator.Device;
 using GC_Configurator.IO;
 using NAudio.Wave;
@@ -44,6 +48,40 @@ namespace GCTests
             var tabs = fx.Ui(() => fx.Get<TabControl>("tabControl1").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
             Assert.Equal(new[] { "tabPage_info", "tabPage_settings", "tabPage_io", "tabPage_phonebook", "tabPage_log" }.Select(ConfiguratorFixture.Text), tabs);
             Assert.Equal(ConfiguratorFixture.Text("keyNotConnected"), fx.StartStatus);
+        }
+
+        [Fact]
+        public void Language_ChosenIsTheOneOfTheNextStart()
+        {
+            var cached = typeof(Translator).GetField("resourceManager", BindingFlags.Static | BindingFlags.NonPublic);
+            try
+            {
+                Translator.SetLanguage("PT");
+                Assert.Equal("PT", XDocument.Load(Path.Combine(fx.WorkDir, "settings.xml")).Descendants("language").Single().Value);
+                cached.SetValue(null, null);
+                Assert.Equal(Strings_pt("keyNotConnected"), Translator.GetTranslation("keyNotConnected", null));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(fx.WorkDir, "settings.xml"));
+                cached.SetValue(null, null);
+            }
+        }
+
+        private static string Strings_pt(string key) =>
+            new ResourceManager("GC_Configurator.Resources.strings_pt", typeof(Translator).Assembly).GetString(key);
+
+        [Fact]
+        public void About_ShowsTheProgramAndItsVersion()
+        {
+            string version = null;
+            string title = fx.Click("aboutToolStripMenuItem", dialog =>
+            {
+                version = dialog.Controls.Find("label_version", true).Single().Text;
+                dialog.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal("GC-Configurator", title);
+            Assert.EndsWith(typeof(Translator).Assembly.GetName().Version.ToString(), version);
         }
 
         [Fact]
