@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GC_Configurator.Device;
+using GC_Configurator.UI;
+using NAudio.Wave;
+using Xunit;
+
+namespace GCTests
+{
+    /// <summary>
+    /// The voice message of input 1 (on set) against the sound-card stand-in (stubs/winmm.c).
+    /// </summary>
+    [Collection("Configurator")]
+    public class AudioTests
+    {
+        private readonly ConfiguratorFixture fx;
+
+        public AudioTests(ConfiguratorFixture fx)
+        {
+            this.fx = fx;
+        }
+
+        private AudioRecorderUserControl Recorder => fx.Ui(() =>
+            (AudioRecorderUserControl)fx.Get<Control>("inputConfigUserControl_input1")
+                .Controls.Find("outputsUserControl_onInputSet", true).Single()
+                .Controls.Find("audioRecorderUserControl", true).Single());
+
+        private Button RecorderButton(string name) => fx.Ui(() => Recorder.Controls.Find(name, true).OfType<Button>().Single());
+
+        /// <summary>
+        /// Clicks the button with its tabs in front, as fx.Click does; returns what a message box said.
+        /// </summary>
+        private string Press(Button button)
+        {
+            string said = null;
+            fx.Ui(() =>
+            {
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != fx.Form && f.Visible);
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        said = (string)dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) ?? dialog.Text;
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                for (Control c = button; c.Parent != null; c = c.Parent)
+                    if (c is TabPage page)
+                        ((TabControl)page.Parent).SelectedTab = page;
+                button.PerformClick();
+                timer.Dispose();
+            });
+            return said;
+        }
+
+        [Fact]
+        public void Play_SendsTheBrowsedVoiceMessageToTheSoundCard()
+        {
+            string wave = Path.Combine(fx.WorkDir, "voice.wav");
+            string played = Path.Combine(fx.WorkDir, "played.raw");
+            byte[] samples = Enumerable.Range(0, 4000).Select(i => (byte)(1 + i * 37 % 255)).ToArray();
+            using (var writer = new WaveFileWriter(wave, new WaveFormat(8000, 8, 1)))
+                writer.Write(samples, 0, samples.Length);
+            string before = GCDevice.IOs[0].VoiceIoUpFile;
+            Button play = RecorderButton("button_AudioPlay");
+            Environment.SetEnvironmentVariable("GC_WINMM_OUT", played);
+            try
+            {
+                fx.Ui(() => Recorder.SetFilePath(wave));
+                Assert.Equal(wave, GCDevice.IOs[0].VoiceIoUpFile);
+
+                Assert.Null(Press(play));
+                ConfiguratorFixture.WaitFor(() => fx.Ui(() => play.ImageIndex) == 2
+                    && File.Exists(played) && new FileInfo(played).Length >= samples.Length);
+
+                byte[] output = File.ReadAllBytes(played);
+                Assert.Equal(samples, output.Take(samples.Length));
+                Assert.All(output.Skip(samples.Length), b => Assert.Equal((byte)0, b));
+            }
+            finally
+            {
+                ConfiguratorFixture.WaitFor(() => fx.Ui(() => play.ImageIndex) == 2);
+                Environment.SetEnvironmentVariable("GC_WINMM_OUT", null);
+                GCDevice.IOs[0].VoiceIoUpFile = before;
+            }
+        }
+
+        [Fact]
+        public void Record_WithoutAMicrophone_SaysThereIsNoAudioInput()
+        {
+            Assert.Equal(ConfiguratorFixture.Text("keyNoAudioInput"), Press(RecorderButton("button_AudioRecord")));
+        }
+    }
+}
