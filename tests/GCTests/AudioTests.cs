@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GC_Configurator.Device;
 using GC_Configurator.UI;
@@ -30,35 +29,6 @@ namespace GCTests
 
         private Button RecorderButton(string name) => fx.Ui(() => Recorder.Controls.Find(name, true).OfType<Button>().Single());
 
-        /// <summary>
-        /// Clicks the button with its tabs in front, as fx.Click does; returns what a message box said.
-        /// </summary>
-        private string Press(Button button)
-        {
-            string said = null;
-            fx.Ui(() =>
-            {
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != fx.Form && f.Visible);
-                    if (dialog != null)
-                    {
-                        timer.Stop();
-                        said = (string)dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) ?? dialog.Text;
-                        dialog.DialogResult = DialogResult.OK;
-                    }
-                };
-                timer.Start();
-                for (Control c = button; c.Parent != null; c = c.Parent)
-                    if (c is TabPage page)
-                        ((TabControl)page.Parent).SelectedTab = page;
-                button.PerformClick();
-                timer.Dispose();
-            });
-            return said;
-        }
-
         [Fact]
         public void Play_SendsTheBrowsedVoiceMessageToTheSoundCard()
         {
@@ -75,7 +45,7 @@ namespace GCTests
                 fx.Ui(() => Recorder.SetFilePath(wave));
                 Assert.Equal(wave, GCDevice.IOs[0].VoiceIoUpFile);
 
-                Assert.Null(Press(play));
+                Assert.Null(fx.Click(play));
                 ConfiguratorFixture.WaitFor(() => fx.Ui(() => play.ImageIndex) == 2
                     && File.Exists(played) && new FileInfo(played).Length >= samples.Length);
 
@@ -94,7 +64,7 @@ namespace GCTests
         [Fact]
         public void Record_WithoutAMicrophone_SaysThereIsNoAudioInput()
         {
-            Assert.Equal(ConfiguratorFixture.Text("keyNoAudioInput"), Press(RecorderButton("button_AudioRecord")));
+            Assert.Equal(ConfiguratorFixture.Text("keyNoAudioInput"), fx.Click(RecorderButton("button_AudioRecord")));
         }
     }
 }

@@ -109,7 +109,12 @@ namespace GCTests
         /// Clicks the button or menu item on the UI thread. A dialog that the click opens is handed
         /// to answer, which closes it; what the dialog said is returned.
         /// </summary>
-        public string Click(string control, Action<Form> answer = null)
+        public string Click(string control, Action<Form> answer = null) => Click(Get<object>(control), answer);
+
+        /// <summary>
+        /// The same for a button or menu item that is no field of the main window.
+        /// </summary>
+        public string Click(object target, Action<Form> answer = null)
         {
             string said = null;
             Ui(() =>
@@ -130,7 +135,6 @@ namespace GCTests
                     }
                 };
                 timer.Start();
-                object target = Get<object>(control);
                 if (target is ToolStripItem item)
                 {
                     item.PerformClick();
