@@ -210,8 +210,10 @@ namespace GC_Configurator {
                     byte[] phonebook = ReadEntry(zip, PhonebookEntry);
                     byte[] ioConfigurations = ReadEntry(zip, IoConfigurationsEntry);
                     byte[] otherConfigurations = ReadEntry(zip, OtherConfigurationsEntry);
-                    GCProtocol.ProcessPhonebook(phonebook);
+                    // As in a read from the device, the phonebook fills the grids that the IO
+                    // configuration rebuilds.
                     GCProtocol.ProcessIoConfigurations(ioConfigurations);
+                    GCProtocol.ProcessPhonebook(phonebook);
                     GCProtocol.ProcessOtherConfigurations(otherConfigurations);
                     Directory.CreateDirectory("profile\\audio");
                     for (int io = 0; io < GCDevice.IO_ALL_COUNT; io++) {

@@ -22,10 +22,7 @@ namespace GCTests
             this.fx = fx;
         }
 
-        private AudioRecorderUserControl Recorder => fx.Ui(() =>
-            (AudioRecorderUserControl)fx.Get<Control>("inputConfigUserControl_input1")
-                .Controls.Find("outputsUserControl_onInputSet", true).Single()
-                .Controls.Find("audioRecorderUserControl", true).Single());
+        private AudioRecorderUserControl Recorder => fx.Ui(fx.Recorder);
 
         private Button RecorderButton(string name) => fx.Ui(() => Recorder.Controls.Find(name, true).OfType<Button>().Single());
 

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GC_Configurator;
+using GC_Configurator.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -88,6 +89,14 @@ namespace GCTests
 
         public T Get<T>(string field) where T : class =>
             (T)typeof(MainForm).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+
+        /// <summary>
+        /// The voice message of input 1 on set; called on the UI thread.
+        /// </summary>
+        public AudioRecorderUserControl Recorder() =>
+            (AudioRecorderUserControl)Get<Control>("inputConfigUserControl_input1")
+                .Controls.Find("outputsUserControl_onInputSet", true).Single()
+                .Controls.Find("audioRecorderUserControl", true).Single();
 
         public static string Text(string key) => Translator.GetTranslation(key, null);
 

@@ -9,6 +9,8 @@ using System.Xml.Linq;
 using GC_Configurator;
 using GC_Configurator.Device;
 using GC_Configurator.IO;
+using GC_Configurator.Protocol;
+using GC_Configurator.UI;
 using NAudio.Wave;
 using Xunit;
 
@@ -106,8 +108,15 @@ namespace GCTests
         [Fact]
         public void ReadProfile_ShowsTheDeviceFlashInTheTabs()
         {
-            fx.WriteFlash(GCFileSystem.PHONE_LIST_ADDRESS_START, Padded("912345678", 16));
+            // phone 1's SMS choices, as a sent profile leaves them in the flash (5: none)
+            GCDevice.Users[0] = new GCUser("912345678", new byte[] { 6, 6, 6, 6, 6, 6 }, new byte[] { 1, 3, 5, 4, 5, 5 }, new byte[] { 4, 4, 4, 4, 4, 4 });
+            byte[] phone1 = GCProtocol.buildFlashPhonebookConfigurations().Take(GCUser.STRUCTURE_SIZE).ToArray();
+            GCDevice.Users[0] = new GCUser("", new byte[6], new byte[6], new byte[6]);
+            fx.WriteFlash(GCFileSystem.PHONE_LIST_ADDRESS_START, phone1);
             fx.WriteFlash(GCFileSystem.IO_CFG_ADDRESS_START + 1, Padded("Door", 40));
+            byte[] voice = Enumerable.Range(0, 3000).Select(i => (byte)(i * 3)).ToArray();
+            fx.WriteFlash(GCFileSystem.IO_CFG_ADDRESS_START + 335, BitConverter.GetBytes((uint)voice.Length));
+            fx.WriteFlash(GCFileSystem.AUDIO_MSG_IN1_UP_ADDRESS_START, voice);
             fx.WriteFlash(GCFileSystem.OTHER_CFG_ADDRESS_START + 29, Padded("ACME", 16));
             fx.Connect();
 
@@ -117,6 +126,18 @@ namespace GCTests
             Assert.Equal("912345678", GCDevice.Users[0].Number);
             ConfiguratorFixture.WaitFor(() => TextOf("textBox_companyName") == "ACME");
             Assert.Equal("Door", fx.Ui(() => IoNameBox(1).Text));
+            Assert.Equal(ConfiguratorFixture.Text("key_sendBoth"), fx.Ui(() => fx.Get<PhoneUserControl[]>("PhoneUserControls").Last()
+                .Controls.Find("dataGridView_phoneSettings", true).OfType<DataGridView>().Single().Rows[0].Cells["Column_io2"].Value));
+            // input 1's voice message is the file that its Play button plays
+            Assert.Equal(GCDevice.IOs[0].VoiceIoUpFile, fx.Ui(() => fx.Recorder().Controls.Find("textBox_voice", true).Single().Text));
+            Assert.True(fx.Ui(() => fx.Recorder().Controls.Find("button_AudioPlay", true).Single().Enabled));
+            using (var reader = new WaveFileReader(GCDevice.IOs[0].VoiceIoUpFile))
+                Assert.Equal(voice, Enumerable.Range(0, voice.Length).Select(i => (byte)reader.ReadByte()));
+
+            // what the grid shows is what a Send writes back
+            fx.Click("sendProfileToolStripMenuItem");
+            fx.WaitForStatus("keyProfileSent");
+            Assert.Equal(phone1, fx.ReadFlash(GCFileSystem.PHONE_LIST_ADDRESS_START, phone1.Length));
         }
 
         [Fact]

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using GC_Configurator.Device;
+using GC_Configurator.UI;
+using NAudio.Wave;
 using Xunit;
 
 namespace GCTests
@@ -143,14 +145,28 @@ namespace GCTests
         public void Profile_SavedToAFile_LoadsBack()
         {
             string file = Path.Combine(fx.WorkDir, "test.gcp");
+            string wave = Path.Combine(fx.WorkDir, "keep.wav");
+            using (var writer = new WaveFileWriter(wave, new WaveFormat(8000, 8, 1)))
+                writer.Write(new byte[] { 10, 20, 30 }, 0, 3);
+            byte[] sms = { 2, 1, 5, 3, 4, 1 };
+            GCDevice.Users[0] = new GCUser("111", new byte[6], sms, new byte[6]);
+            fx.Ui(() => fx.Form.SetPhones());
+            fx.Ui(() => fx.Recorder().SetFilePath(wave));
             SetText("textBox_companyName", "Keep");
             fx.Ui(() => fx.Form.SaveProfile(file));
             Assert.Equal(Text("keyProfileSaved"), fx.Status);
 
             SetText("textBox_companyName", "Other");
+            GCDevice.Users[0] = new GCUser("111", new byte[6], new byte[6], new byte[6]);
+            fx.Ui(() => fx.Form.SetPhones());
             fx.Ui(() => fx.Form.LoadProfile(file));
             Assert.Equal(Text("keyProfileLoaded"), fx.Status);
             ConfiguratorFixture.WaitFor(() => TextOf("textBox_companyName") == "Keep");
+            Assert.Equal(File.ReadAllBytes(wave), File.ReadAllBytes(GCDevice.IOs[0].VoiceIoUpFile));
+            Assert.Equal(GCDevice.IOs[0].VoiceIoUpFile, fx.Ui(() => fx.Recorder().Controls.Find("textBox_voice", true).Single().Text));
+            // the grid shows phone 1's settings as the file holds them
+            fx.Ui(() => fx.Get<PhoneUserControl[]>("PhoneUserControls").Last().ProcessContents());
+            Assert.Equal(sms, GCDevice.Users[0].InputSMS);
         }
 
         [Fact]

@@ -329,8 +329,10 @@ namespace GC_Configurator.Protocol
             try
             {
                 Program.theMainForm.updateToolStripStatus("keyReadingProfile", Color.Green, true);
-                GCProtocol.ProcessPhonebook(ReadFlash(GCFileSystem.PHONE_LIST_ADDRESS_START, GCFileSystem.PHONE_LIST_SIZE_BYTES));
+                // The IO configuration first: showing it rebuilds the phones' grids, which the
+                // phonebook then fills.
                 GCProtocol.ProcessIoConfigurations(ReadFlash(GCFileSystem.IO_CFG_ADDRESS_START, GCFileSystem.IO_CFG_SIZE_BYTES));
+                GCProtocol.ProcessPhonebook(ReadFlash(GCFileSystem.PHONE_LIST_ADDRESS_START, GCFileSystem.PHONE_LIST_SIZE_BYTES));
                 ReadOtherConfigurations();
                 for (int io = 0; io < GCDevice.IO_ALL_COUNT; io++)
                 {
