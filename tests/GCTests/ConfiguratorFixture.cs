@@ -74,7 +74,7 @@ namespace GCTests
             Assert.StartsWith("ready", device.StandardOutput.ReadLine());
         }
 
-        private void StopDevice()
+        public void StopDevice()
         {
             if (device != null && !device.HasExited)
             {

@@ -161,6 +161,16 @@ namespace GCTests
             Assert.Equal(BitConverter.GetBytes((uint)samples.Length), fx.ReadFlash(GCFileSystem.IO_CFG_ADDRESS_START + 335, 4));
         }
 
+        [Fact]
+        public void DeviceStopping_WhileConnected_ShowsDisconnected()
+        {
+            fx.Connect();
+            fx.StopDevice();
+            fx.WaitForStatus("keyDeviceDisconnected");
+            Assert.False(fx.Form.Connected);
+            Assert.True(fx.Ui(() => fx.Form.Visible));
+        }
+
         private string SavePin(string current, string newPin, string confirm)
         {
             SetText("textBox_currentPin", current);

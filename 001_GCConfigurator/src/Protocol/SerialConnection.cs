@@ -189,8 +189,9 @@ namespace GC_Configurator.Protocol
                     {
                         mPort.Write(packet, 0, packet.Length);
                     }
-                    catch (Exception e) when (e is IOException || e is InvalidOperationException)
+                    catch (Exception e) when (e is IOException || e is InvalidOperationException || e is TimeoutException)
                     {
+                        // Mono's write times out once nothing reads the other end.
                         break;
                     }
                     bool replied = mReplied.WaitOne(REPLY_TIMEOUT_MS);
