@@ -334,7 +334,7 @@ namespace GC_Configurator.Protocol
                 // phonebook then fills.
                 GCProtocol.ProcessIoConfigurations(ReadFlash(GCFileSystem.IO_CFG_ADDRESS_START, GCFileSystem.IO_CFG_SIZE_BYTES));
                 GCProtocol.ProcessPhonebook(ReadFlash(GCFileSystem.PHONE_LIST_ADDRESS_START, GCFileSystem.PHONE_LIST_SIZE_BYTES));
-                ReadOtherConfigurations();
+                ReadOtherConfigurationBlock();
                 for (int io = 0; io < GCDevice.IO_ALL_COUNT; io++)
                 {
                     uint size = GCDevice.IOs[io].VoiceIoUp_Size;
@@ -398,9 +398,25 @@ namespace GC_Configurator.Protocol
         }
 
         /// <summary>
-        /// Reads the other-configuration block into GCDevice before it returns.
+        /// Reads the other-configuration block into GCDevice before it returns. Like every other
+        /// operation it ends quietly when the device does not answer, which the status then says.
         /// </summary>
         internal void ReadOtherConfigurations()
+        {
+            try
+            {
+                ReadOtherConfigurationBlock();
+            }
+            catch (IOException)
+            {
+                // The device is gone, and the status says so.
+            }
+        }
+
+        /// <summary>
+        /// The same read for the operations that go on from it: an IOException ends them.
+        /// </summary>
+        private void ReadOtherConfigurationBlock()
         {
             GCProtocol.ProcessOtherConfigurations(ReadFlash(GCFileSystem.OTHER_CFG_ADDRESS_START, GCFileSystem.OTHER_CFG_SIZE_BYTES));
         }
@@ -413,8 +429,9 @@ namespace GC_Configurator.Protocol
         {
             try
             {
+                // Read first, so a device already gone leaves its status standing.
+                ReadOtherConfigurationBlock();
                 Program.theMainForm.updateToolStripStatus(savingKey, Color.Green, true);
-                ReadOtherConfigurations();
                 change();
                 WriteFlash(GCFileSystem.OTHER_CFG_ADDRESS_START, GCProtocol.buildFlashOtherConfigurations());
                 Program.theMainForm.updateToolStripStatus(savedKey, Color.Green, false);
@@ -448,7 +465,7 @@ namespace GC_Configurator.Protocol
             try
             {
                 Program.theMainForm.updateToolStripStatus("keyReadingLog", Color.Green, true);
-                ReadOtherConfigurations();
+                ReadOtherConfigurationBlock();
                 uint count = Math.Min(GCDevice.LogCounter, GCDevice.LOG_MAX);
                 if (count == 0)
                 {
