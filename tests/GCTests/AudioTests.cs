@@ -39,6 +39,8 @@ namespace GCTests
             Environment.SetEnvironmentVariable("GC_WINMM_OUT", played);
             try
             {
+                // Browse opens its file dialog, cancelled here
+                Assert.NotNull(fx.Click(RecorderButton("button_browse"), dialog => dialog.DialogResult = DialogResult.Cancel));
                 fx.Ui(() => Recorder.SetFilePath(wave));
                 Assert.Equal(wave, GCDevice.IOs[0].VoiceIoUpFile);
 

@@ -927,7 +927,7 @@ namespace GC_Configurator.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Audio files (*.mp3,*.wav)|*.mp3;*.wav.
+        ///   Looks up a localized string similar to Audio files.
         /// </summary>
         internal static string keyAudioFiles {
             get {
