@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -84,6 +85,8 @@ namespace GCTests
             });
             Assert.Equal("GC-Configurator", title);
             Assert.EndsWith(typeof(Translator).Assembly.GetName().Version.ToString(), version);
+            // the launcher compares the product version, which is the plain project version
+            Assert.Equal(typeof(Translator).Assembly.GetName().Version.ToString(3), FileVersionInfo.GetVersionInfo(typeof(Translator).Assembly.Location).ProductVersion);
         }
 
         [Fact]
