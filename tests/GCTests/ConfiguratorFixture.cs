@@ -44,7 +44,7 @@ namespace GCTests
             {
                 Application.EnableVisualStyles();
                 Program.theMainForm = new MainForm();
-                Program.theMainForm.HandleCreated += (s, e) => created.Set();
+                Program.theMainForm.Shown += (s, e) => created.Set();
                 Application.Run(Program.theMainForm);
             });
             ui.SetApartmentState(ApartmentState.STA);
