@@ -15,8 +15,11 @@ namespace GCTests
     {
         private static readonly byte[] Packet = GCProtocol.buildOutgoingPacket(Encoding.ASCII.GetBytes("123456"), GCProtocol.FT.STATUS, new byte[] { 1, 2, 3 });
 
+        private readonly ConfiguratorFixture fx;
+
         public ProtocolTests(ConfiguratorFixture fx)
         {
+            this.fx = fx;
         }
 
         [Fact]
@@ -56,18 +59,23 @@ namespace GCTests
         [Fact]
         public void OtherConfigurations_RoundTrip()
         {
-            GCDevice.CompanyName = Encoding.ASCII.GetBytes("Firm");
-            GCDevice.VoiceMsgAttempt = 3;
-            GCDevice.DisarmCode = Encoding.ASCII.GetBytes("4321");
-            byte[] block = GCProtocol.buildFlashOtherConfigurations();
-            GCDevice.CompanyName = new byte[0];
-            GCDevice.VoiceMsgAttempt = 1;
-            GCDevice.DisarmCode = Encoding.ASCII.GetBytes("1111");
+            // On the UI thread: each setter also sets its control, whose handler stores the value back,
+            // so values queued from another thread could land after the block is read.
+            fx.Ui(() =>
+            {
+                GCDevice.CompanyName = Encoding.ASCII.GetBytes("Firm");
+                GCDevice.VoiceMsgAttempt = 3;
+                GCDevice.DisarmCode = Encoding.ASCII.GetBytes("4321");
+                byte[] block = GCProtocol.buildFlashOtherConfigurations();
+                GCDevice.CompanyName = new byte[0];
+                GCDevice.VoiceMsgAttempt = 1;
+                GCDevice.DisarmCode = Encoding.ASCII.GetBytes("1111");
 
-            GCProtocol.ProcessOtherConfigurations(block);
-            Assert.Equal("Firm", Encoding.ASCII.GetString(GCDevice.CompanyName).Trim('\0'));
-            Assert.Equal(3, GCDevice.VoiceMsgAttempt);
-            Assert.Equal(Encoding.ASCII.GetBytes("4321"), GCDevice.DisarmCode);
+                GCProtocol.ProcessOtherConfigurations(block);
+                Assert.Equal("Firm", Encoding.ASCII.GetString(GCDevice.CompanyName).Trim('\0'));
+                Assert.Equal(3, GCDevice.VoiceMsgAttempt);
+                Assert.Equal(Encoding.ASCII.GetBytes("4321"), GCDevice.DisarmCode);
+            });
         }
 
         [Fact]
