@@ -247,6 +247,15 @@ namespace GC_Configurator.Protocol
 
         #region Flash
 
+        /// <summary>
+        /// The device answers every flash request with a mini-page frame of that address: length
+        /// bytes, 4 of them the address.
+        /// </summary>
+        private static Func<GCProtocol.FT, int, bool> FlashReply(uint address, int length)
+        {
+            return (ft, size) => ft == GCProtocol.FT.FLASH_MINI_PAGE && size == length && GCProtocol.FlashMiniPageAddress == address;
+        }
+
         private byte[] ReadFlash(uint address, uint size)
         {
             byte[] data = new byte[size];
@@ -254,8 +263,7 @@ namespace GC_Configurator.Protocol
             for (uint offset = 0; offset < size; offset += (uint)page)
             {
                 uint pageAddress = address + offset;
-                Request(GCProtocol.FT.FLASH_MINI_PAGE, GCProtocol.buildReadFlashMiniPage(pageAddress),
-                    (ft, length) => ft == GCProtocol.FT.FLASH_MINI_PAGE && length == page + 4 && GCProtocol.FlashMiniPageAddress == pageAddress);
+                Request(GCProtocol.FT.FLASH_MINI_PAGE, GCProtocol.buildReadFlashMiniPage(pageAddress), FlashReply(pageAddress, page + 4));
                 Array.Copy(GCProtocol.FlashMiniPage, 0, data, offset, Math.Min(page, size - offset));
             }
             return data;
@@ -263,8 +271,7 @@ namespace GC_Configurator.Protocol
 
         private void EraseSector(uint address)
         {
-            Request(GCProtocol.FT.FLASH_ERASE_SECTOR, GCProtocol.buildEraseSector(address),
-                (ft, length) => ft == GCProtocol.FT.FLASH_MINI_PAGE && length == 4 && GCProtocol.FlashMiniPageAddress == address);
+            Request(GCProtocol.FT.FLASH_ERASE_SECTOR, GCProtocol.buildEraseSector(address), FlashReply(address, 4));
             if (address == GCFileSystem.OTHER_CFG_ADDRESS_START)
             {
                 mPin = DEFAULT_PIN;
@@ -287,8 +294,7 @@ namespace GC_Configurator.Protocol
                 byte[] page = Enumerable.Repeat((byte)0xFF, size).ToArray();
                 Array.Copy(data, offset, page, 0, Math.Min(size, data.Length - offset));
                 uint pageAddress = address + (uint)offset;
-                Request(GCProtocol.FT.FLASH_MINI_PAGE, GCProtocol.buildWriteFlashMiniPage(page, pageAddress),
-                    (ft, length) => ft == GCProtocol.FT.FLASH_MINI_PAGE && length == 4 && GCProtocol.FlashMiniPageAddress == pageAddress);
+                Request(GCProtocol.FT.FLASH_MINI_PAGE, GCProtocol.buildWriteFlashMiniPage(page, pageAddress), FlashReply(pageAddress, 4));
                 if (pageAddress == GCFileSystem.OTHER_CFG_ADDRESS_START)
                 {
                     // The access code follows the 3 tamper bytes of the block.
@@ -510,8 +516,7 @@ namespace GC_Configurator.Protocol
         {
             try
             {
-                Request(GCProtocol.FT.FLASH_ERASE_BULK, GCProtocol.buildEmptyFrame(),
-                    (ft, length) => ft == GCProtocol.FT.FLASH_MINI_PAGE && length == 4 && GCProtocol.FlashMiniPageAddress == 0);
+                Request(GCProtocol.FT.FLASH_ERASE_BULK, GCProtocol.buildEmptyFrame(), FlashReply(0, 4));
                 mPin = DEFAULT_PIN;
                 SendReboot();
             }
