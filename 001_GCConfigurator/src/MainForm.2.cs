@@ -726,12 +726,7 @@ namespace GC_Configurator
 
             // These run on the UI thread before the background send starts, so their work is
             // finished before sendProfile runs.
-            ioConfigUserControl_io1.processContents();
-            ioConfigUserControl_io2.processContents();
-            ioConfigUserControl_io3.processContents();
-            ioConfigUserControl_io4.processContents();
-            ioConfigUserControl_io5.processContents();
-            ioConfigUserControl_io6.processContents();
+            ProcessIoConfigContents();
 
             var task = Task.Factory.StartNew(() => { this.mSerialConnection.sendProfile(PhoneUserControls); });
         }

@@ -147,17 +147,24 @@ namespace GC_Configurator {
         }
 
         /// <summary>
-        /// A profile file is a zip of the three flash blocks and of the voice files, named as a
-        /// profile read from the device names them.
+        /// Stores what the six IO tabs show into GCDevice.
         /// </summary>
-        internal void SaveProfile(string fileName) {
-            updateToolStripStatus("keySavingProfile", Color.Green, true);
+        private void ProcessIoConfigContents() {
             ioConfigUserControl_io1.processContents();
             ioConfigUserControl_io2.processContents();
             ioConfigUserControl_io3.processContents();
             ioConfigUserControl_io4.processContents();
             ioConfigUserControl_io5.processContents();
             ioConfigUserControl_io6.processContents();
+        }
+
+        /// <summary>
+        /// A profile file is a zip of the three flash blocks and of the voice files, named as a
+        /// profile read from the device names them.
+        /// </summary>
+        internal void SaveProfile(string fileName) {
+            updateToolStripStatus("keySavingProfile", Color.Green, true);
+            ProcessIoConfigContents();
             foreach (PhoneUserControl phone in PhoneUserControls) {
                 phone.ProcessContents();
             }
