@@ -7,7 +7,7 @@ namespace GC.Versioning
 {
     public static class Server
     {
-        private const string ServerBaseHttpPath = "http://updates.example/projects/GC-36/";
+        private const string ServerBaseHttpPath = "https://updates.example/projects/GC-36/";
         private const string FirmwareVersionPath = "fw/version.txt";
         private const string FirmwareFilePath = "fw/";
         private const string AppVersionPath = "sw/version.txt";
