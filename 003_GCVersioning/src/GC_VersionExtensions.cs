@@ -61,6 +61,10 @@ namespace GC.Versioning
             {
                 return "";
             }
+            finally
+            {
+                web.Dispose();
+            }
         }
 
         private static void DownloadGenericFile(string path, string fileName, DownloadProgressChangedEventHandler downloadProgress, AsyncCompletedEventHandler downloadFile, object userState = null)
@@ -71,6 +75,8 @@ namespace GC.Versioning
 
             if (downloadFile != null)
                 web.DownloadFileCompleted += downloadFile;
+
+            web.DownloadFileCompleted += (sender, e) => web.Dispose();
 
             web.DownloadFileAsync(new System.Uri(BaseHttpPath + path), fileName, userState);
         }
