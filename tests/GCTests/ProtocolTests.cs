@@ -47,6 +47,14 @@ namespace GCTests
         }
 
         [Fact]
+        public void Frame_WithItsHeaderSplit_KeepsTheFirstHeaderByteForTheNextChunk()
+        {
+            GCProtocol.Packet packet = GCProtocol.processTransportLayer(new byte[] { 0x00, Packet[0] });
+            Assert.False(packet.decoded);
+            Assert.Equal(1, packet.bytesRead);
+        }
+
+        [Fact]
         public void Frame_WithABadCrc_IsDropped()
         {
             byte[] buffer = Packet.ToArray();

@@ -187,8 +187,9 @@ namespace GC_Configurator.Protocol
                 if (sopStart < 0)
                 {
                     // No header was found. i equals buffer.Length here, so every scanned byte is
-                    // reported as consumed.
-                    bytesRead = i;
+                    // reported as consumed, but for a last SOP1, which may be the first half of a
+                    // header still arriving.
+                    bytesRead = buffer[i - 1] == SOP1 ? i - 1 : i;
                     return false;
                 }
 
