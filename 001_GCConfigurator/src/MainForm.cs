@@ -444,9 +444,10 @@ namespace GC_Configurator
                     if (companyName[i] == 0xFF) companyName[i] = 0;
                 }
             }
-            // Trim only removes NULs at the ends; a NUL in the middle stays in the text. ASCII
-            // decoding turns bytes above 0x7F into '?'. For example, 'A','B',0xFF,0xFF gives "AB".
-            textBox_companyName.Text = Encoding.ASCII.GetString(companyName).Trim('\0');
+            // Trim only removes NULs at the ends; a NUL in the middle stays in the text. The bytes
+            // are read in ISO-8859-8, the code page they are written in. For example,
+            // 'A','B',0xFF,0xFF gives "AB".
+            textBox_companyName.Text = Encoding.GetEncoding("ISO-8859-8").GetString(companyName).Trim('\0');
         }
 
         internal void SetBalanceCommand(byte[] balanceCommand)
@@ -472,7 +473,7 @@ namespace GC_Configurator
                 }
             }
 
-            textBox_balanceCommand.Text = Encoding.ASCII.GetString(balanceCommand).Trim('\0');
+            textBox_balanceCommand.Text = Encoding.GetEncoding("ISO-8859-8").GetString(balanceCommand).Trim('\0');
         }
 
         internal void SetBalanceInSMS(byte sendBalanceInSMS)

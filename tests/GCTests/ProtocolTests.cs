@@ -71,7 +71,7 @@ namespace GCTests
             // so values queued from another thread could land after the block is read.
             fx.Ui(() =>
             {
-                GCDevice.CompanyName = Encoding.ASCII.GetBytes("Firm");
+                GCDevice.CompanyName = Encoding.GetEncoding("iso-8859-8").GetBytes("Firm ©");
                 GCDevice.VoiceMsgAttempt = 3;
                 GCDevice.DisarmCode = Encoding.ASCII.GetBytes("4321");
                 byte[] block = GCProtocol.buildFlashOtherConfigurations();
@@ -80,7 +80,7 @@ namespace GCTests
                 GCDevice.DisarmCode = Encoding.ASCII.GetBytes("1111");
 
                 GCProtocol.ProcessOtherConfigurations(block);
-                Assert.Equal("Firm", Encoding.ASCII.GetString(GCDevice.CompanyName).Trim('\0'));
+                Assert.Equal("Firm ©", Encoding.GetEncoding("iso-8859-8").GetString(GCDevice.CompanyName).Trim('\0'));
                 Assert.Equal(3, GCDevice.VoiceMsgAttempt);
                 Assert.Equal(Encoding.ASCII.GetBytes("4321"), GCDevice.DisarmCode);
             });
@@ -91,6 +91,7 @@ namespace GCTests
         {
             GCDevice.IOs[1].IoName = "Pump";
             GCDevice.IOs[1].TextIoUp = "Flood";
+            GCDevice.IOs[1].TextIoDn = "Below 5°";
             GCDevice.IOs[1].PulseDuration = 25;
             byte[] block = GCProtocol.buildFlashIoConfigurations();
             GCDevice.IOs[1].IoName = "";
@@ -98,6 +99,7 @@ namespace GCTests
             GCProtocol.ProcessIoConfigurations(block);
             Assert.Equal("Pump", GCDevice.IOs[1].IoName);
             Assert.Equal("Flood", GCDevice.IOs[1].TextIoUp);
+            Assert.Equal("Below 5°", GCDevice.IOs[1].TextIoDn);
             Assert.Equal(25u, GCDevice.IOs[1].PulseDuration);
         }
 

@@ -1025,9 +1025,9 @@ namespace GC_Configurator.Protocol
                     if (i < GCDevice.IO_COUNT)
                     { //build regular IO
                         GCDevice.IOs[i] = new GCIO(ios_valid[i],
-                                                            System.Text.Encoding.ASCII.GetString(ios_name[i]).Trim('\0', 'ÿ'),
-                                                            System.Text.Encoding.ASCII.GetString(ios_textUp[i]).Trim('\0', 'ÿ'),
-                                                            System.Text.Encoding.ASCII.GetString(ios_textDn[i]).Trim('\0', 'ÿ'),
+                                                            System.Text.Encoding.GetEncoding("iso-8859-8").GetString(ios_name[i]).Trim('\0', 'ÿ'),
+                                                            System.Text.Encoding.GetEncoding("iso-8859-8").GetString(ios_textUp[i]).Trim('\0', 'ÿ'),
+                                                            System.Text.Encoding.GetEncoding("iso-8859-8").GetString(ios_textDn[i]).Trim('\0', 'ÿ'),
                                                             ios_outputsUp[i],
                                                             ios_outputsDn[i],
                                                             ios_voicesUp[i],
@@ -1038,8 +1038,8 @@ namespace GC_Configurator.Protocol
                     { //build tamper/power IO
                         GCDevice.IOs[i] = new GCIO(ios_valid[i],
                                                             System.Text.Encoding.ASCII.GetString(new byte[0]).Trim('\0', 'ÿ'),
-                                                            System.Text.Encoding.ASCII.GetString(ios_textUp[i]).Trim('\0', 'ÿ'),
-                                                            System.Text.Encoding.ASCII.GetString(ios_textDn[i]).Trim('\0', 'ÿ'),
+                                                            System.Text.Encoding.GetEncoding("iso-8859-8").GetString(ios_textUp[i]).Trim('\0', 'ÿ'),
+                                                            System.Text.Encoding.GetEncoding("iso-8859-8").GetString(ios_textDn[i]).Trim('\0', 'ÿ'),
                                                             ios_outputsUp[i],
                                                             ios_outputsDn[i],
                                                             ios_voicesUp[i],
@@ -1055,7 +1055,7 @@ namespace GC_Configurator.Protocol
                         // An invalid IO keeps only its name and pulse duration. The texts, actions
                         // and voice sizes read for it are discarded.
                         GCDevice.IOs[i] = new GCIO(ios_valid[i],
-                                            System.Text.Encoding.ASCII.GetString(ios_name[i]).Trim('\0', 'ÿ'),
+                                            System.Text.Encoding.GetEncoding("iso-8859-8").GetString(ios_name[i]).Trim('\0', 'ÿ'),
                                             ios_pulses[i]);
                     }
                     else
