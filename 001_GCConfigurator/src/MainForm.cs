@@ -410,12 +410,18 @@ namespace GC_Configurator
         {
             // A missing path is ignored. Opening the reader throws on a file NAudio cannot read as
             // WAV, before VoiceMsgFile is set. So an unreadable file never becomes the voice
-            // message, and the exception goes to whoever raised pathChanged.
+            // message, and the earlier one stays.
             if (File.Exists(path))
             {
-                using (var reader = new WaveFileReader(path))
+                try
                 {
-                    GCDevice.VoiceMsgFile = path;
+                    using (var reader = new WaveFileReader(path))
+                    {
+                        GCDevice.VoiceMsgFile = path;
+                    }
+                }
+                catch (Exception)
+                {
                 }
             }
         }

@@ -31,7 +31,7 @@ namespace GCTests
         {
             string wave = Path.Combine(fx.WorkDir, "voice.wav");
             string played = Path.Combine(fx.WorkDir, "played.raw");
-            byte[] samples = Enumerable.Range(0, 4000).Select(i => (byte)(1 + i * 37 % 255)).ToArray();
+            byte[] samples = Enumerable.Range(0, 24000).Select(i => (byte)(1 + i * 37 % 255)).ToArray();
             using (var writer = new WaveFileWriter(wave, new WaveFormat(8000, 8, 1)))
                 writer.Write(samples, 0, samples.Length);
             string before = GCDevice.IOs[0].VoiceIoUpFile;
@@ -39,12 +39,13 @@ namespace GCTests
             Environment.SetEnvironmentVariable("GC_WINMM_OUT", played);
             try
             {
-                // Browse opens its file dialog, cancelled here
-                Assert.NotNull(fx.Click(RecorderButton("button_browse"), dialog => dialog.DialogResult = DialogResult.Cancel));
-                fx.Ui(() => Recorder.SetFilePath(wave));
+                fx.Click(RecorderButton("button_browse"), ConfiguratorFixture.Choose(wave));
                 Assert.Equal(wave, GCDevice.IOs[0].VoiceIoUpFile);
 
                 Assert.Null(fx.Click(play));
+                // browsing while it plays leaves the playback its own reader
+                fx.Click(RecorderButton("button_browse"), ConfiguratorFixture.Choose(wave));
+                Assert.Equal(1, fx.Ui(() => play.ImageIndex));
                 ConfiguratorFixture.WaitFor(() => fx.Ui(() => play.ImageIndex) == 2
                     && File.Exists(played) && new FileInfo(played).Length >= samples.Length);
 
@@ -58,6 +59,21 @@ namespace GCTests
                 Environment.SetEnvironmentVariable("GC_WINMM_OUT", null);
                 GCDevice.IOs[0].VoiceIoUpFile = before;
             }
+        }
+
+        [Fact]
+        public void Browse_AFileThatIsNoWave_KeepsTheVoiceMessages()
+        {
+            string notWave = Path.Combine(fx.WorkDir, "notes.wav");
+            File.WriteAllText(notWave, "not a wave");
+            string before = GCDevice.IOs[0].VoiceIoUpFile, testCall = GCDevice.VoiceMsgFile;
+            Assert.Equal(ConfiguratorFixture.Text("keyWrongAudioFileFormat"), fx.Click(RecorderButton("button_browse"), ConfiguratorFixture.Choose(notWave)));
+            Assert.Equal(before, GCDevice.IOs[0].VoiceIoUpFile);
+
+            Control testCallRecorder = fx.Ui(() => fx.Get<Control>("audioRecorderUserControl_testCall"));
+            Button browse = fx.Ui(() => testCallRecorder.Controls.Find("button_browse", true).OfType<Button>().Single());
+            Assert.Equal(ConfiguratorFixture.Text("keyWrongAudioFileFormat"), fx.Click(browse, ConfiguratorFixture.Choose(notWave)));
+            Assert.Equal(testCall, GCDevice.VoiceMsgFile);
         }
 
         [Fact]

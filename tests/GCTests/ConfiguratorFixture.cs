@@ -115,8 +115,9 @@ namespace GCTests
         public void WaitForStatus(string key) => WaitFor(() => Status == Text(key));
 
         /// <summary>
-        /// Clicks the button or menu item on the UI thread. A dialog that the click opens is handed
-        /// to answer, which closes it; what the dialog said is returned.
+        /// Clicks the button or menu item on the UI thread. The first dialog that the click opens is
+        /// handed to answer, which closes it, and any later one is closed with OK; what the last
+        /// dialog said is returned.
         /// </summary>
         public string Click(string control, Action<Form> answer = null) => Click(Get<object>(control), answer);
 
@@ -129,15 +130,16 @@ namespace GCTests
             Ui(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                var answered = new System.Collections.Generic.List<Form>();
                 timer.Tick += (s, e) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible);
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible && !answered.Contains(f));
                     if (dialog != null)
                     {
-                        timer.Stop();
+                        answered.Add(dialog);
                         var message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         said = message != null ? (string)message.GetValue(dialog) : dialog.Text;
-                        if (answer != null)
+                        if (answer != null && answered.Count == 1)
                             answer(dialog);
                         else
                             dialog.DialogResult = DialogResult.OK;
@@ -162,6 +164,19 @@ namespace GCTests
         }
 
         public static void Yes(Form dialog) => dialog.DialogResult = DialogResult.Yes;
+
+        /// <summary>
+        /// Answers Mono's file dialog: the path in its file name box, then its Open button.
+        /// </summary>
+        public static Action<Form> Choose(string path) => dialog =>
+        {
+            Control[] all = Descendants(dialog).ToArray();
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            all.OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
+        };
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
         /// <summary>
         /// File, Connect, with pin typed into the PIN dialog.

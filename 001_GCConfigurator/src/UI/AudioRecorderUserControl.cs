@@ -81,7 +81,7 @@ namespace GC_Configurator.UI
                     // Stopping here ends the worker's polling loop, which then closes and clears
                     // the reader.
                     this.waveOut.Stop();
-                    this.waveFileReader.Close();
+                    this.waveFileReader?.Close();
                 }
             }
             return;
@@ -102,7 +102,16 @@ namespace GC_Configurator.UI
                 {
                     if (File.Exists(path))
                     {
-                        this.waveFileReader = new WaveFileReader(path);
+                        try
+                        {
+                            this.waveFileReader = new WaveFileReader(path);
+                        }
+                        catch (Exception)
+                        {
+                            MessageBox.Show(Translator.GetTranslation("keyWrongAudioFileFormat", this), Translator.GetTranslation("keyError", this));
+                            this.setAudioPlayButtonImage(button, 2);
+                            return;
+                        }
 
                         if (this.waveFileReader.CanRead)
                         {
@@ -132,7 +141,7 @@ namespace GC_Configurator.UI
                             while (this.waveOut.PlaybackState != PlaybackState.Stopped);
 
                             this.waveOut.Stop();
-
+                            this.waveOut.Dispose();
                         }
                         this.waveFileReader.Close();
                         // Cleared so the next click opens the file afresh.
@@ -175,21 +184,30 @@ namespace GC_Configurator.UI
             if (this.openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 this.textBox_voice.Text = this.openFileDialog.FileName;
-                this.waveFileReader = new WaveFileReader(textBox_voice.Text);
-                if (this.waveFileReader.CanRead)
+                // A reader of its own, so a playback running on the worker keeps its reader.
+                WaveFileReader waveFileReader;
+                try
+                {
+                    waveFileReader = new WaveFileReader(textBox_voice.Text);
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show(Translator.GetTranslation("keyWrongAudioFileFormat", this), Translator.GetTranslation("keyError", this));
+                    return;
+                }
+                if (waveFileReader.CanRead)
                 {
                     // Warns only; the path stays selected. The expected format is 8000 samples/s ×
                     // 1 byte × 1 channel = 8000 bytes/s.
-                    if (this.waveFileReader.WaveFormat.BitsPerSample != 8 ||
-                        this.waveFileReader.WaveFormat.SampleRate != 8000 ||
-                        this.waveFileReader.WaveFormat.Channels != 1)
+                    if (waveFileReader.WaveFormat.BitsPerSample != 8 ||
+                        waveFileReader.WaveFormat.SampleRate != 8000 ||
+                        waveFileReader.WaveFormat.Channels != 1)
                     {
                         MessageBox.Show(Translator.GetTranslation("keyWrongAudioFileFormat", this) ?? "", Translator.GetTranslation("keyError", this));
                     }
                 }
 
-                this.waveFileReader.Close();
-                this.waveFileReader = null;
+                waveFileReader.Close();
             }
         }
     }

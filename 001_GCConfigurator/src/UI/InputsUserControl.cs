@@ -259,14 +259,20 @@ namespace GC_Configurator.UI
                 // The reader is opened only to check that the file parses as WAV. If it does not,
                 // the constructor throws and the earlier path stays in the configuration. A path
                 // to a file that does not exist is ignored.
-                using (WaveFileReader waveFileReader = new WaveFileReader(path))
+                try
                 {
-                    if (direction) {
-                        GCDevice.IOs[this.io].VoiceIoUpFile = path;
+                    using (WaveFileReader waveFileReader = new WaveFileReader(path))
+                    {
+                        if (direction) {
+                            GCDevice.IOs[this.io].VoiceIoUpFile = path;
+                        }
+                        else {
+                            GCDevice.IOs[this.io].VoiceIoDnFile = path;
+                        }
                     }
-                    else {
-                        GCDevice.IOs[this.io].VoiceIoDnFile = path;
-                    }
+                }
+                catch (Exception)
+                {
                 }
             }
         }
