@@ -133,12 +133,16 @@ namespace GC_Configurator
                 // timePosition, so the next Play starts from the beginning.
                 this.updateTrackBar(0, (int)waveFileReader.TotalTime.TotalMilliseconds);
                 waveOut.Stop();
+                waveOut.Dispose();
                 waveFileReader.Close();
                 this.updateButtonStates(State.IDLE);
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                waveFileReader?.Close();
+                this.updateButtonStates(State.IDLE);
+                MessageBox.Show(e.Message, Translator.GetTranslation("keyError", this));
             }
         }
 
@@ -212,7 +216,15 @@ namespace GC_Configurator
                 audioPlayButton.Enabled = true;
                 this.player = Player.FILE;
                 updatePlayer();
-                waveFileReader = new WaveFileReader(openAudioFileDialog.FileName);
+                try
+                {
+                    waveFileReader = new WaveFileReader(openAudioFileDialog.FileName);
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show(Translator.GetTranslation("keyWrongAudioFileFormat", this), Translator.GetTranslation("keyError", this));
+                    return;
+                }
                 TimeSpan duration = waveFileReader.TotalTime;
                 // The DateTime only serves to format the span as seconds and milliseconds. Minutes
                 // are dropped by TIME_FORMAT, so 65.250 s shows as 05.250.
@@ -434,7 +446,7 @@ namespace GC_Configurator
                 this);
             // A default name is applied only when none is set, so a previous choice is kept across
             // saves.
-            if (saveAudioFileDialog.FileName == null)
+            if (string.IsNullOrEmpty(saveAudioFileDialog.FileName))
             {
                 saveAudioFileDialog.FileName = "audio.wav";
             }
@@ -450,6 +462,8 @@ namespace GC_Configurator
                 File.SetAttributes(saveAudioFileDialog.FileName, FileAttributes.Normal);
                 File.Delete(RECORDING_DIRECTORY);
                 this.player = Player.FILE;
+                // The recording is gone, so there is nothing left to save.
+                updateToolStripSaveButton(false);
                 // After saving, the saved file becomes the current stream, and FilePath returns
                 // its path.
                 openAudioFileDialog.FileName = saveAudioFileDialog.FileName;
