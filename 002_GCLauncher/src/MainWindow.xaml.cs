@@ -48,7 +48,7 @@ namespace GC_Launcher
                 infoLabel.Content = Globalization.GetString(this, "NewVersionDisplay") + " " + newVersion;
                 updatingBar.IsIndeterminate = false;
                 updatingBar.Value = 0;
-                if (MessageBox.Show(Globalization.GetString(this, "NewVersionDisplay") + " " + newVersion, Globalization.GetString(this, "UpdateVersionBody"), MessageBoxButton.YesNo)== MessageBoxResult.Yes)
+                if (MessageBox.Show(Globalization.GetString(this, "UpdateVersionBody"), Globalization.GetString(this, "NewVersionDisplay") + " " + newVersion, MessageBoxButton.YesNo)== MessageBoxResult.Yes)
                 {
                     Server.DownloadAppFile(newFile, OnDownloadFileProgress, OnDownloadFileFinished, null);
                     this.Visibility = Visibility.Visible;
