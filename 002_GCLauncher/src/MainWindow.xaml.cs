@@ -102,7 +102,10 @@ namespace GC_Launcher
                 {
                     try
                     {
-                        File.Delete(archive.Entries[i].Name);
+                        // Each entry's old file where the extraction below puts it, kept inside that folder
+                        string oldFile = Path.GetFullPath(Path.Combine(location, archive.Entries[i].FullName));
+                        if (oldFile.StartsWith(location + Path.DirectorySeparatorChar) && File.Exists(oldFile))
+                            File.Delete(oldFile);
                     }
                     catch (Exception)
                     {
