@@ -112,6 +112,7 @@ namespace GC_Launcher
                         MessageBox.Show(string.Format(Globalization.GetString(this, "ErrorFileOpenBody"), archive.Entries[i].Name), 
                             Globalization.GetString(this, "ErrorFileOpenTitle"), MessageBoxButton.OK);
                         Close();
+                        return;
                     }
                 }
             }
