@@ -143,7 +143,10 @@ namespace GC_Launcher
             }
             else
             {
-                string[] exes = Directory.GetFiles(processPath, "*.exe");
+                // Any other program in the working folder; the launcher itself would only start again
+                string self = Path.GetFileName(Process.GetCurrentProcess().MainModule.FileName);
+                string[] exes = Array.FindAll(Directory.GetFiles(Directory.GetCurrentDirectory(), "*.exe"),
+                    exe => !string.Equals(Path.GetFileName(exe), self, StringComparison.OrdinalIgnoreCase));
                 if (exes.Length > 0)
                 {
                     processPath += exes[0]; 
