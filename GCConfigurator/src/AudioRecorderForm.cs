@@ -18,7 +18,7 @@ namespace GC_Configurator
         }
 
         private const string TIME_FORMAT = "ss.fff";
-        private const string RECORDING_DIRECTORY = "tmp.wav";
+        private const string RECORDING_FILE = "tmp.wav";
         private const int TIME_LIMIT_SEC = 5;
 
         private WaveFileReader waveFileReader;
@@ -98,7 +98,7 @@ namespace GC_Configurator
                         }
                         break;
                     case Player.RECORDER:
-                        waveFileReader = new WaveFileReader(RECORDING_DIRECTORY);
+                        waveFileReader = new WaveFileReader(RECORDING_FILE);
                         if (waveFileReader.CanRead)
                         {
                             waveOut = new WaveOut(WaveCallbackInfo.FunctionCallback());
@@ -274,7 +274,7 @@ namespace GC_Configurator
             try
             {
                 // Any earlier temporary take is removed. Errors here are ignored.
-                File.Delete(RECORDING_DIRECTORY);
+                File.Delete(RECORDING_FILE);
             }
             catch (Exception)
             {
@@ -282,8 +282,8 @@ namespace GC_Configurator
 
             // The writer exists before StartRecording, so the first DataAvailable already has a
             // target. The relative path puts the file in the current working directory.
-            waveFileWriter = new WaveFileWriter(RECORDING_DIRECTORY, waveIn.WaveFormat);
-            File.SetAttributes(RECORDING_DIRECTORY, FileAttributes.Hidden);
+            waveFileWriter = new WaveFileWriter(RECORDING_FILE, waveIn.WaveFormat);
+            File.SetAttributes(RECORDING_FILE, FileAttributes.Hidden);
 
             waveIn.StartRecording();
             ThreadPool.QueueUserWorkItem(new WaitCallback(trackbarRecordUpdater));
@@ -342,7 +342,7 @@ namespace GC_Configurator
 
             this.player = Player.RECORDER;
             this.updatePlayer();
-            waveFileReader = new WaveFileReader(RECORDING_DIRECTORY);
+            waveFileReader = new WaveFileReader(RECORDING_FILE);
             TimeSpan duration = waveFileReader.TotalTime;
             audioDurationTextBox.Text = new DateTime(2014,
                 1,
@@ -456,11 +456,11 @@ namespace GC_Configurator
                 && saveAudioFileDialog.FileName != "")
             {
                 // Overwrites an existing file of the same name.
-                File.Copy(RECORDING_DIRECTORY, saveAudioFileDialog.FileName, true);
+                File.Copy(RECORDING_FILE, saveAudioFileDialog.FileName, true);
                 // The copy carries over the Hidden attribute of the temporary file, so it is reset
                 // on the saved copy.
                 File.SetAttributes(saveAudioFileDialog.FileName, FileAttributes.Normal);
-                File.Delete(RECORDING_DIRECTORY);
+                File.Delete(RECORDING_FILE);
                 this.player = Player.FILE;
                 // The recording is gone, so there is nothing left to save.
                 updateToolStripSaveButton(false);
@@ -491,7 +491,7 @@ namespace GC_Configurator
             try
             {
                 // The temporary take is removed whether or not it was saved. Errors are ignored.
-                File.Delete(RECORDING_DIRECTORY);
+                File.Delete(RECORDING_FILE);
             }
             catch (Exception)
             {
