@@ -221,7 +221,7 @@ namespace GC_Configurator.Protocol
                 i += len;
 
                 // CRC16
-                int _crc16, crc16LSB, crc16MSB;
+                int crc16received, crc16LSB, crc16MSB;
 
                 // The CRC covers the length byte and the payload but not SOP1/SOP2, the same span
                 // buildPacket checksums.
@@ -233,7 +233,7 @@ namespace GC_Configurator.Protocol
                 {
                     crc16LSB = ((int)buffer[i]) & 0xFF;
                     crc16MSB = ((int)buffer[i + 1]) & 0xFF;
-                    _crc16 = crc16LSB + crc16MSB * 0x100;
+                    crc16received = crc16LSB + crc16MSB * 0x100;
                 }
                 else
                 {
@@ -241,7 +241,7 @@ namespace GC_Configurator.Protocol
                     return false;
                 }
                 i += 2;
-                if (crc16calculated != _crc16)
+                if (crc16calculated != crc16received)
                 {
                     // A CRC mismatch drops the whole frame, header included, without rescanning
                     // inside it.
@@ -932,13 +932,13 @@ namespace GC_Configurator.Protocol
 
             byte[] bytes = new byte[1];
 
-            int bits_buffer = 0;
+            int bufferIndex = 0;
             int bits_index = 0;
 
             GCDevice.IOs = new GCIO[GCDevice.IO_ALL_COUNT];
 
-            Array.Copy(buffer, bits_buffer, bytes, 0, 1);
-            bits_buffer++; //new index
+            Array.Copy(buffer, bufferIndex, bytes, 0, 1);
+            bufferIndex++; //new index
 
             BitArray bits = new BitArray(bytes);//1 byte = 8 bits, one valid flag per IO
             bits_index = 0;
@@ -954,35 +954,35 @@ namespace GC_Configurator.Protocol
             for (int i = 0; i < GCDevice.IO_COUNT; i++)
             {
                 ios_name[i] = new byte[MAX_NAME_TEXT_SIZE];
-                Array.Copy(buffer, bits_buffer, ios_name[i], 0, MAX_NAME_TEXT_SIZE);
-                bits_buffer += MAX_NAME_TEXT_SIZE;
+                Array.Copy(buffer, bufferIndex, ios_name[i], 0, MAX_NAME_TEXT_SIZE);
+                bufferIndex += MAX_NAME_TEXT_SIZE;
             }
 
             for (int i = 0; i < GCDevice.IO_ALL_COUNT; i++)
             {
                 ios_textUp[i] = new byte[MAX_NAME_TEXT_SIZE];
-                Array.Copy(buffer, bits_buffer, ios_textUp[i], 0, MAX_NAME_TEXT_SIZE);
-                bits_buffer += MAX_NAME_TEXT_SIZE;
+                Array.Copy(buffer, bufferIndex, ios_textUp[i], 0, MAX_NAME_TEXT_SIZE);
+                bufferIndex += MAX_NAME_TEXT_SIZE;
 
                 ios_textDn[i] = new byte[MAX_NAME_TEXT_SIZE];
-                Array.Copy(buffer, bits_buffer, ios_textDn[i], 0, MAX_NAME_TEXT_SIZE);
-                bits_buffer += MAX_NAME_TEXT_SIZE;
+                Array.Copy(buffer, bufferIndex, ios_textDn[i], 0, MAX_NAME_TEXT_SIZE);
+                bufferIndex += MAX_NAME_TEXT_SIZE;
 
                 ios_outputsUp[i] = new byte[GCDevice.IO_COUNT];
-                Array.Copy(buffer, bits_buffer, ios_outputsUp[i], 0, GCDevice.IO_COUNT);
-                bits_buffer += GCDevice.IO_COUNT;
+                Array.Copy(buffer, bufferIndex, ios_outputsUp[i], 0, GCDevice.IO_COUNT);
+                bufferIndex += GCDevice.IO_COUNT;
 
                 ios_outputsDn[i] = new byte[GCDevice.IO_COUNT];
-                Array.Copy(buffer, bits_buffer, ios_outputsDn[i], 0, GCDevice.IO_COUNT);
-                bits_buffer += GCDevice.IO_COUNT;
+                Array.Copy(buffer, bufferIndex, ios_outputsDn[i], 0, GCDevice.IO_COUNT);
+                bufferIndex += GCDevice.IO_COUNT;
 
-                ios_pulses[i] = BitConverter.ToUInt16(buffer, bits_buffer);
-                bits_buffer += 2;
+                ios_pulses[i] = BitConverter.ToUInt16(buffer, bufferIndex);
+                bufferIndex += 2;
 
-                ios_voicesUp[i] = BitConverter.ToUInt32(buffer, bits_buffer);
-                bits_buffer += 4;
-                ios_voicesDn[i] = BitConverter.ToUInt32(buffer, bits_buffer);
-                bits_buffer += 4;
+                ios_voicesUp[i] = BitConverter.ToUInt32(buffer, bufferIndex);
+                bufferIndex += 4;
+                ios_voicesDn[i] = BitConverter.ToUInt32(buffer, bufferIndex);
+                bufferIndex += 4;
 
                 // A first byte of 0xFF marks an unwritten field. Clearing it gives an empty string
                 // instead of filler characters.
@@ -1087,7 +1087,7 @@ namespace GC_Configurator.Protocol
             byte[] regValue = new byte[5];
             byte[] regParam = new byte[LOG_ARGSIZE];
 
-            string Str_timer = "";
+            string Str_date = "";
             string Str_text = "";
 
             // The body runs once even when size is 0, so buffer must hold whole 32-byte records up
@@ -1117,7 +1117,7 @@ namespace GC_Configurator.Protocol
                 if (year != 0xFF && Enum.IsDefined(typeof(LOGTYPES), (LOGTYPES)type))
                 {
                     // The year byte holds only the last two digits, so "20" is put in front.
-                    Str_timer = string.Format("{0}-{1}-{2} {3}:{4}:{5}", "20" + year.ToString("00"), month.ToString("00"), day.ToString("00"), hour.ToString("00"), minute.ToString("00"), second.ToString("00"));
+                    Str_date = string.Format("{0}-{1}-{2} {3}:{4}:{5}", "20" + year.ToString("00"), month.ToString("00"), day.ToString("00"), hour.ToString("00"), minute.ToString("00"), second.ToString("00"));
                     switch ((LOGTYPES)type)
                     {
                         case LOGTYPES.EXTPOWER:
@@ -1196,7 +1196,7 @@ namespace GC_Configurator.Protocol
                         default:
                             break;
                     }
-                    GCLog log = new GCLog(i, Str_timer, Str_text);
+                    GCLog log = new GCLog(i, Str_date, Str_text);
                     lstLogs.Add(log);
                     i += 1;
                 }
@@ -1223,7 +1223,7 @@ namespace GC_Configurator.Protocol
 
             bufferIndex = 0;
             BitArray bits;
-            int i1 = 0;
+            int bit = 0;
             do
             {
                 /** clear buffer areas of inputs **/
@@ -1248,30 +1248,30 @@ namespace GC_Configurator.Protocol
 
 
                 bits = new BitArray(phOptions);
-                i1 = 0;
+                bit = 0;
 
                 /** outputs actions **/
                 for (int i = 0; i < GCDevice.IO_COUNT; i++)
                 {
-                    outActions[i] = (byte)(bits[i1++] ? 0x01 : 0x00);
-                    outActions[i] |= (byte)(bits[i1++] ? 0x02 : 0x00);
-                    outActions[i] |= (byte)(bits[i1++] ? 0x04 : 0x00);
+                    outActions[i] = (byte)(bits[bit++] ? 0x01 : 0x00);
+                    outActions[i] |= (byte)(bits[bit++] ? 0x02 : 0x00);
+                    outActions[i] |= (byte)(bits[bit++] ? 0x04 : 0x00);
                 }
 
                 /** inputs sms **/
                 for (int i = 0; i < GCDevice.IO_COUNT; i++)
                 {
-                    SMSacess[i] = (byte)(bits[i1++] ? 0x01 : 0x00);
-                    SMSacess[i] |= (byte)(bits[i1++] ? 0x02 : 0x00);
-                    SMSacess[i] |= (byte)(bits[i1++] ? 0x04 : 0x00);
+                    SMSacess[i] = (byte)(bits[bit++] ? 0x01 : 0x00);
+                    SMSacess[i] |= (byte)(bits[bit++] ? 0x02 : 0x00);
+                    SMSacess[i] |= (byte)(bits[bit++] ? 0x04 : 0x00);
                 }
 
                 /** Audio messages **/
                 for (int i = 0; i < GCDevice.IO_COUNT; i++)
                 {
-                    AUDIOacess[i] = (byte)(bits[i1++] ? 0x01 : 0x00);
-                    AUDIOacess[i] |= (byte)(bits[i1++] ? 0x02 : 0x00);
-                    AUDIOacess[i] |= (byte)(bits[i1++] ? 0x04 : 0x00);
+                    AUDIOacess[i] = (byte)(bits[bit++] ? 0x01 : 0x00);
+                    AUDIOacess[i] |= (byte)(bits[bit++] ? 0x02 : 0x00);
+                    AUDIOacess[i] |= (byte)(bits[bit++] ? 0x04 : 0x00);
                 }
 
                 GCDevice.Users[index++] = new GCUser(System.Text.Encoding.ASCII.GetString(phoneNumber).Trim('\0'), outActions, SMSacess, AUDIOacess);
@@ -1439,11 +1439,11 @@ namespace GC_Configurator.Protocol
             String gsmOperator = new String(op).Trim('\0');
             UInt16 balance = BitConverter.ToUInt16(frame, index);
             index += 2;
-            byte gsmpercentSignal = (byte)(frame[index] & 0xFF);
+            byte gsmSignalSteps = (byte)(frame[index] & 0xFF);
             index++;
 
             // The signal byte counts 2 dB steps up from -113 dBm: 0 gives -113 and 31 gives -51.
-            int RSSI = -113 + 2 * gsmpercentSignal;
+            int RSSI = -113 + 2 * gsmSignalSteps;
 
             GCDevice.GsmStatus = gsmStatus;
             GCDevice.GsmMCC = mcc;
