@@ -101,7 +101,7 @@ namespace GC_Configurator.UI
         /// Call setIo first. Changing SelectedIndex or Text here raises the change handlers, which
         /// write the shown values back into GCDevice.IOs[io] for the current direction.
         /// </summary>
-        internal void setIoConfig(string sms, byte[] outputsActionIoUp)
+        internal void setIoConfig(string sms, byte[] outputsAction)
         {
             // A null text is shown as an empty box, so the TextChanged handler can then store ""
             // in place of null.
@@ -117,12 +117,12 @@ namespace GC_Configurator.UI
             // Indexes follow the item order built in updateUI: 0 no action, 1 on, 2 off, 3 toggle,
             // 4 pulse on, 5 pulse off. Any stored byte of 6 or more is shown as no action; for
             // example, 9 selects index 0. The array must hold at least six entries.
-            comboBox_actionOutput1.SelectedIndex = outputsActionIoUp[0] < 6 ? outputsActionIoUp[0] : 0;
-            comboBox_actionOutput2.SelectedIndex = outputsActionIoUp[1] < 6 ? outputsActionIoUp[1] : 0;
-            comboBox_actionOutput3.SelectedIndex = outputsActionIoUp[2] < 6 ? outputsActionIoUp[2] : 0;
-            comboBox_actionOutput4.SelectedIndex = outputsActionIoUp[3] < 6 ? outputsActionIoUp[3] : 0;
-            comboBox_actionOutput5.SelectedIndex = outputsActionIoUp[4] < 6 ? outputsActionIoUp[4] : 0;
-            comboBox_actionOutput6.SelectedIndex = outputsActionIoUp[5] < 6 ? outputsActionIoUp[5] : 0;
+            comboBox_actionOutput1.SelectedIndex = outputsAction[0] < 6 ? outputsAction[0] : 0;
+            comboBox_actionOutput2.SelectedIndex = outputsAction[1] < 6 ? outputsAction[1] : 0;
+            comboBox_actionOutput3.SelectedIndex = outputsAction[2] < 6 ? outputsAction[2] : 0;
+            comboBox_actionOutput4.SelectedIndex = outputsAction[3] < 6 ? outputsAction[3] : 0;
+            comboBox_actionOutput5.SelectedIndex = outputsAction[4] < 6 ? outputsAction[4] : 0;
+            comboBox_actionOutput6.SelectedIndex = outputsAction[5] < 6 ? outputsAction[5] : 0;
         }
 
         /// <summary>
