@@ -37,7 +37,7 @@ namespace GC_Configurator.Device
             for (int i = 0; i < PB_SIZE; i++)
             {
                 // GCUser copies these arrays, so the entries never share them.
-                users[i] = new GCUser("", new byte[6], new byte[6], new byte[6]);
+                users[i] = new GCUser("", new byte[IO_COUNT], new byte[IO_COUNT], new byte[IO_COUNT]);
             }
             balanceCommand = new byte[GCProtocol.BALANCE_COMMAND_SIZE];
             Array.Clear(balanceCommand, 0, GCProtocol.BALANCE_COMMAND_SIZE);

@@ -335,7 +335,7 @@ namespace GC_Configurator.Protocol
         /// </summary>
         internal static byte[] buildFlashFirmwareStatus(UInt32 size, UInt16 crc)
         {
-            byte[] buffer = new byte[7];
+            byte[] buffer = new byte[GCFileSystem.FS_BL_STATUS_SIZE_BYTES];
             int index = 0;
             buffer[index++] = (byte)0;
             Array.Copy(BitConverter.GetBytes(size), 0, buffer, index, 4);
@@ -354,7 +354,7 @@ namespace GC_Configurator.Protocol
         /// </summary>
         internal static byte[] buildFlashOtherConfigurations()
         {
-            byte[] buffer = new byte[64];
+            byte[] buffer = new byte[GCFileSystem.OTHER_CFG_SIZE_BYTES];
             int index = 0;
 
             //tamper
@@ -444,7 +444,7 @@ namespace GC_Configurator.Protocol
         /// </summary>
         internal static byte[] buildFlashPhonebookConfigurations()
         {
-            byte[] buffer = new byte[3450];
+            byte[] buffer = new byte[GCFileSystem.PHONE_LIST_SIZE_BYTES];
             BitArray bits = new BitArray(9 * GCDevice.IO_COUNT);
             int index = 0;
             byte[] phoneNumber;
@@ -500,7 +500,7 @@ namespace GC_Configurator.Protocol
         /// </summary>
         internal static byte[] buildFlashIoConfigurations()
         {
-            byte[] buffer = new byte[1057];
+            byte[] buffer = new byte[GCFileSystem.IO_CFG_SIZE_BYTES];
             int index = 0;
 
             BitArray bits = new BitArray(GCDevice.IO_COUNT);
@@ -1277,7 +1277,7 @@ namespace GC_Configurator.Protocol
                 GCDevice.Users[index++] = new GCUser(System.Text.Encoding.ASCII.GetString(phoneNumber).Trim('\0'), outActions, SMSacess, AUDIOacess);
 
             }
-            while (bufferIndex < 3450);
+            while (bufferIndex < GCFileSystem.PHONE_LIST_SIZE_BYTES);
             Program.theMainForm.SetPhones();
         }
 
