@@ -95,8 +95,7 @@ namespace GC_Launcher
 
             // Extract the zip file
             string location = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
-            string zipToOpen = "app.zip";
-            using (ZipArchive archive = System.IO.Compression.ZipFile.OpenRead(zipToOpen))
+            using (ZipArchive archive = System.IO.Compression.ZipFile.OpenRead(Server.AppZipName))
             {
                 for(int i= 0;i< archive.Entries.Count; i++)
                 {
@@ -119,11 +118,11 @@ namespace GC_Launcher
 
             await System.Threading.Tasks.Task.Run(() =>
             {
-                System.IO.Compression.ZipFile.ExtractToDirectory(zipToOpen, location);
+                System.IO.Compression.ZipFile.ExtractToDirectory(Server.AppZipName, location);
                 return;
             });
 
-            File.Delete(zipToOpen);
+            File.Delete(Server.AppZipName);
             ShowVersion();
             Start();
         }
