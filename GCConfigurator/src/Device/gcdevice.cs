@@ -597,7 +597,7 @@ namespace GC_Configurator.Device
                         Byte[] outputsActionIoUp, Byte[] outputsActionIoDn,
                         UInt32 voiceIoUp_Size, UInt32 voiceIoDn_Size, UInt32 pulseDuration)
         {
-            IoConfig = ioConfig; ;
+            IoConfig = ioConfig;
             this.IoName = ioName;
             this.TextIoUp = textIoUp;
             this.TextIoDn = textIoDn;

@@ -200,7 +200,7 @@ namespace GC_Configurator.Protocol
                     bytesRead = 0;
                     return false;
                 }
-                len = (int)buffer[i++];
+                len = buffer[i++];
                 // 64 minus five framing bytes leaves at most 59 payload bytes. A larger length
                 // means a false header. Dropping up to sopStart restarts the scan at the byte
                 // after SOP2.
@@ -231,8 +231,8 @@ namespace GC_Configurator.Protocol
 
                 if ((buffer.Length - i) >= 2)
                 {
-                    crc16LSB = ((int)buffer[i]) & 0xFF;
-                    crc16MSB = ((int)buffer[i + 1]) & 0xFF;
+                    crc16LSB = buffer[i] & 0xFF;
+                    crc16MSB = buffer[i + 1] & 0xFF;
                     crc16received = crc16LSB + crc16MSB * 0x100;
                 }
                 else
@@ -337,7 +337,7 @@ namespace GC_Configurator.Protocol
         {
             byte[] buffer = new byte[GCFileSystem.FS_BL_STATUS_SIZE_BYTES];
             int index = 0;
-            buffer[index++] = (byte)0;
+            buffer[index++] = 0;
             Array.Copy(BitConverter.GetBytes(size), 0, buffer, index, 4);
             index += 4;
             Array.Copy(BitConverter.GetBytes(crc), 0, buffer, index, 2);
@@ -1037,7 +1037,7 @@ namespace GC_Configurator.Protocol
                     else
                     { //build tamper/power IO
                         GCDevice.IOs[i] = new GCIO(ios_valid[i],
-                                                            System.Text.Encoding.ASCII.GetString(new byte[0]).Trim('\0', 'ÿ'),
+                                                            "",
                                                             System.Text.Encoding.GetEncoding("iso-8859-8").GetString(ios_textUp[i]).Trim('\0', 'ÿ'),
                                                             System.Text.Encoding.GetEncoding("iso-8859-8").GetString(ios_textDn[i]).Trim('\0', 'ÿ'),
                                                             ios_outputsUp[i],
