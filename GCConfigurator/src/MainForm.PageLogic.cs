@@ -295,7 +295,7 @@ namespace GC_Configurator
                 return;
             }
 
-            verticalProgressBar_ldr.Value = (int) GCDevice.Ldr;
+            verticalProgressBar_ldr.Value = GCDevice.Ldr;
         }
         internal void SetIoStatus()
         {
@@ -712,7 +712,7 @@ namespace GC_Configurator
 
             // Runs on the thread pool so the serial exchange does not block the UI. The Set*
             // methods marshal back with BeginInvoke.
-            var task = Task.Factory.StartNew(this.mSerialConnection.readProfile);
+            Task.Factory.StartNew(this.mSerialConnection.readProfile);
         }
 
         private void sendProfileToolStripMenuItem_Click(object sender, EventArgs e)
@@ -728,7 +728,7 @@ namespace GC_Configurator
             // finished before sendProfile runs.
             ProcessIoConfigContents();
 
-            var task = Task.Factory.StartNew(() => { this.mSerialConnection.sendProfile(PhoneUserControls); });
+            Task.Factory.StartNew(() => { this.mSerialConnection.sendProfile(PhoneUserControls); });
         }
 
         private void radioButton_english_CheckedChanged(object sender, EventArgs e)
@@ -951,7 +951,7 @@ namespace GC_Configurator
             // the lambda runs later on a pool thread and would otherwise read the emptied box, off
             // the UI thread.
             var newpin = textBox_confirmPin.Text;
-            var task = Task.Factory.StartNew(() => { this.mSerialConnection.changePin(newpin); });
+            Task.Factory.StartNew(() => { this.mSerialConnection.changePin(newpin); });
 
             textBox_confirmPin.Text = "";
             textBox_newPin.Text = "";

@@ -17,8 +17,7 @@ namespace GC_Configurator {
         static void Main() {
         #pragma warning restore CS1591 // Missing XML comment for publicly visible type or member 'Program.Main()'
             // Relative path, so it is resolved against the current working directory.
-            bool g = System.IO.File.Exists("GC-Configurator.exe.config");
-            if (g) {
+            if (System.IO.File.Exists("GC-Configurator.exe.config")) {
                 // Deleting first means the restarted instance opens the window rather than
                 // restarting again.
                 System.IO.File.Delete("GC-Configurator.exe.config");
