@@ -45,7 +45,7 @@ namespace GC_Launcher
 
         public static string GetSystemLanguage()
         {
-            return Thread.CurrentThread.CurrentCulture.DisplayName.ToString();
+            return Thread.CurrentThread.CurrentCulture.DisplayName;
         }
 
         internal static void SetLocation(string loc)

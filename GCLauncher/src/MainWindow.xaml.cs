@@ -197,9 +197,7 @@ namespace GC_Launcher
             string[] files = Directory.GetFiles(location, AppExeName);
             if (files.Length > 0)
             {
-                var fileName = files[0].ToString();
-                var version = FileVersionInfo.GetVersionInfo(fileName).ProductVersion;
-                return version;
+                return FileVersionInfo.GetVersionInfo(files[0]).ProductVersion;
             }
             return "";  
         }
