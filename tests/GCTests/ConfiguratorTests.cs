@@ -18,7 +18,7 @@ using Xunit;
 namespace GCTests
 {
     /// <summary>
-    /// The jobs of the main window against the device stand-in.
+    /// What the main window does, against the device stand-in.
     /// </summary>
     [Collection("Configurator")]
     public class ConfiguratorTests
