@@ -26,7 +26,7 @@ namespace GC_Configurator
         private bool mFirstConnect;
 
         internal const string settingsFileName = "settings.xml";
-        internal const string orgLanguageElement = "language";
+        internal const string languageElement = "language";
 
         public bool Connected
         {

@@ -93,7 +93,7 @@ namespace GC_Configurator
         /// </summary>
         internal static void SetLanguage(string language)
         {
-            new XDocument(new XElement("settings", new XElement(MainForm.orgLanguageElement, language)))
+            new XDocument(new XElement("settings", new XElement(MainForm.languageElement, language)))
                 .Save(MainForm.settingsFileName);
         }
 
@@ -103,7 +103,7 @@ namespace GC_Configurator
             {
                 return "EN";
             }
-            XElement element = XDocument.Load(MainForm.settingsFileName).Descendants(MainForm.orgLanguageElement).FirstOrDefault();
+            XElement element = XDocument.Load(MainForm.settingsFileName).Descendants(MainForm.languageElement).FirstOrDefault();
             return element == null ? "EN" : element.Value;
         }
     }
