@@ -37,9 +37,9 @@ namespace GC.Versioning
             DownloadGenericFile(AppManualsPath + lang + "/" + file, location, null, downloadFinish);
         }
 
-        public static void DownloadAppFile(string file, DownloadProgressChangedEventHandler downloadProgress, AsyncCompletedEventHandler downloadFile, object userState = null)
+        public static void DownloadAppFile(string file, DownloadProgressChangedEventHandler downloadProgress, AsyncCompletedEventHandler downloadFinish, object userState = null)
         {
-            DownloadGenericFile(AppFilePath + file, AppZipName, downloadProgress, downloadFile, userState);
+            DownloadGenericFile(AppFilePath + file, AppZipName, downloadProgress, downloadFinish, userState);
         }
 
 
@@ -67,14 +67,14 @@ namespace GC.Versioning
             }
         }
 
-        private static void DownloadGenericFile(string path, string fileName, DownloadProgressChangedEventHandler downloadProgress, AsyncCompletedEventHandler downloadFile, object userState = null)
+        private static void DownloadGenericFile(string path, string fileName, DownloadProgressChangedEventHandler downloadProgress, AsyncCompletedEventHandler downloadFinish, object userState = null)
         {
             WebClient web = new WebClient();
             if (downloadProgress != null)
                 web.DownloadProgressChanged += downloadProgress;
 
-            if (downloadFile != null)
-                web.DownloadFileCompleted += downloadFile;
+            if (downloadFinish != null)
+                web.DownloadFileCompleted += downloadFinish;
 
             web.DownloadFileCompleted += (sender, e) => web.Dispose();
 
