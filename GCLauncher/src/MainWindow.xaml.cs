@@ -167,7 +167,7 @@ namespace GC_Launcher
         private string FormatBytes(float total, float current)
         {
             int counter = 0; 
-            string[] arr = { "B", "Kb", "Mb", "Gb", "Tb" };
+            string[] units = { "B", "Kb", "Mb", "Gb", "Tb" };
 
             while (total > 1024)
             {
@@ -175,7 +175,7 @@ namespace GC_Launcher
                 total = total / 1024;
                 current = current / 1024;
             }
-            return current.ToString("0.#") + " "  + arr[counter] + " / " + total.ToString("0.#") + " " + arr[counter];
+            return current.ToString("0.#") + " "  + units[counter] + " / " + total.ToString("0.#") + " " + units[counter];
         }
 
         private void ShowVersion()
