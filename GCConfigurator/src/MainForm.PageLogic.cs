@@ -444,9 +444,9 @@ namespace GC_Configurator
             }
         }
 
-        private void ioConfigChanged_io6(bool io)
+        private void ioConfigChanged_io6(bool input)
         {
-            this.inputConfigUserControl_input6.Enabled = io;
+            this.inputConfigUserControl_input6.Enabled = input;
             // Enabled is set first because this call reads the Enabled flags. In the other order
             // the input just toggled would be passed with its old state.
             this.updateInputConfigUI(
@@ -456,13 +456,13 @@ namespace GC_Configurator
                 inputConfigUserControl_input4.Enabled,
                 inputConfigUserControl_input5.Enabled,
                 inputConfigUserControl_input6.Enabled);
-            GCDevice.IOs[5].IoConfig = io;
+            GCDevice.IOs[5].IoConfig = input;
 
         }
 
-        private void ioConfigChanged_io5(bool io)
+        private void ioConfigChanged_io5(bool input)
         {
-            this.inputConfigUserControl_input5.Enabled = io;
+            this.inputConfigUserControl_input5.Enabled = input;
             this.updateInputConfigUI(
                 inputConfigUserControl_input1.Enabled,
                 inputConfigUserControl_input2.Enabled,
@@ -470,12 +470,12 @@ namespace GC_Configurator
                 inputConfigUserControl_input4.Enabled,
                 inputConfigUserControl_input5.Enabled,
                 inputConfigUserControl_input6.Enabled);
-            GCDevice.IOs[4].IoConfig = io;
+            GCDevice.IOs[4].IoConfig = input;
         }
 
-        private void ioConfigChanged_io4(bool io)
+        private void ioConfigChanged_io4(bool input)
         {
-            this.inputConfigUserControl_input4.Enabled = io;
+            this.inputConfigUserControl_input4.Enabled = input;
             this.updateInputConfigUI(
                 inputConfigUserControl_input1.Enabled,
                 inputConfigUserControl_input2.Enabled,
@@ -483,12 +483,12 @@ namespace GC_Configurator
                 inputConfigUserControl_input4.Enabled,
                 inputConfigUserControl_input5.Enabled,
                 inputConfigUserControl_input6.Enabled);
-            GCDevice.IOs[3].IoConfig = io;
+            GCDevice.IOs[3].IoConfig = input;
         }
 
-        private void ioConfigChanged_io3(bool io)
+        private void ioConfigChanged_io3(bool input)
         {
-            this.inputConfigUserControl_input3.Enabled = io;
+            this.inputConfigUserControl_input3.Enabled = input;
             this.updateInputConfigUI(
                 inputConfigUserControl_input1.Enabled,
                 inputConfigUserControl_input2.Enabled,
@@ -496,12 +496,12 @@ namespace GC_Configurator
                 inputConfigUserControl_input4.Enabled,
                 inputConfigUserControl_input5.Enabled,
                 inputConfigUserControl_input6.Enabled);
-            GCDevice.IOs[2].IoConfig = io;
+            GCDevice.IOs[2].IoConfig = input;
         }
 
-        private void ioConfigChanged_io2(bool io)
+        private void ioConfigChanged_io2(bool input)
         {
-            this.inputConfigUserControl_input2.Enabled = io;
+            this.inputConfigUserControl_input2.Enabled = input;
             this.updateInputConfigUI(
                 inputConfigUserControl_input1.Enabled,
                 inputConfigUserControl_input2.Enabled,
@@ -509,12 +509,12 @@ namespace GC_Configurator
                 inputConfigUserControl_input4.Enabled,
                 inputConfigUserControl_input5.Enabled,
                 inputConfigUserControl_input6.Enabled);
-            GCDevice.IOs[1].IoConfig = io;
+            GCDevice.IOs[1].IoConfig = input;
         }
 
-        private void ioConfigChanged_io1(bool io)
+        private void ioConfigChanged_io1(bool input)
         {
-            this.inputConfigUserControl_input1.Enabled = io;
+            this.inputConfigUserControl_input1.Enabled = input;
             this.updateInputConfigUI(
                 inputConfigUserControl_input1.Enabled,
                 inputConfigUserControl_input2.Enabled,
@@ -522,7 +522,7 @@ namespace GC_Configurator
                 inputConfigUserControl_input4.Enabled,
                 inputConfigUserControl_input5.Enabled,
                 inputConfigUserControl_input6.Enabled);
-            GCDevice.IOs[0].IoConfig = io;
+            GCDevice.IOs[0].IoConfig = input;
 
         }
 
