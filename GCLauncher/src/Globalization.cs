@@ -17,7 +17,7 @@ namespace GC_Launcher
             defaultDictionary = new ResourceDictionary();
             currentDictionary = new ResourceDictionary();
 
-            SetLocation(GetSystemLanguage());
+            SetLanguage(GetSystemLanguage());
         }
 
         // Load the resources
@@ -48,9 +48,9 @@ namespace GC_Launcher
             return Thread.CurrentThread.CurrentCulture.DisplayName;
         }
 
-        internal static void SetLocation(string loc)
+        internal static void SetLanguage(string language)
         {
-            LoadCulture(CultureInfo.GetCultures(CultureTypes.AllCultures).FirstOrDefault(c => c.DisplayName.Equals(loc)));
+            LoadCulture(CultureInfo.GetCultures(CultureTypes.AllCultures).FirstOrDefault(c => c.DisplayName.Equals(language)));
         }
 
         public static void LoadDictionary(Window window)

@@ -47,7 +47,7 @@ namespace GC_Launcher
         {
             curOptions = options;
             Save();
-            Globalization.SetLocation(curOptions["General"]["Language"] as string);
+            Globalization.SetLanguage(curOptions["General"]["Language"] as string);
         }
 
         private static Dictionary<string, Dictionary<string, object>> CreateDefault()
